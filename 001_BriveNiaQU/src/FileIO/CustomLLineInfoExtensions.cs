@@ -1,0 +1,45 @@
+using System;
+using System.Collections.Generic;
+
+namespace BriveNia.QU.FileIO
+{
+    public static class CustomLLineInfoExtensions
+    {
+        /// <summary>
+        /// Line 1 is always treated as the header, lines starting "DFTRL" as the trailer, and all
+        /// others are typed by the character at offset 42. A type with no matching layout, such as
+        /// Header or Trailer here, makes GetLine throw.
+        /// </summary>
+        public static IEnumerable<QULineInfo> AsAmex(this QUFileReader source)
+        {
+            Func<QULineInfo, string> layoutPicker = new Func<QULineInfo, string>(line =>
+            {
+                if (line.LineNumber == 1)
+                    return "Header";
+                if (line.Line.Substring(0, 5).ToString() == "DFTRL")
+                    return "Trailer";
+                return line.Line.Substring(42, 1).ToString();
+            });
+            var recordA = new MultiFormatTypeLayout("1", "Summary", new QUField[]
+                    {
+                        new QUField("Age",14, 4),
+                        new QUField("Name",20, 9)
+                    });
+            var record1 = new MultiFormatTypeLayout("2", "Summary of Charge", new QUField[]
+                    {
+                        new QUField("Age",14, 4),
+                        new QUField("Name",20, 9)
+                    });
+            var parser = new MultiFormatFixedLineParser(layoutPicker, recordA, record1);
+
+            // The reader's fields are reset to a one-character placeholder before each line is
+            // read, so the reader does not slice with the previous line's layout.
+            source.FileType.Fields = new QUField[] { new QUField("Dummy",0,1) };
+            foreach (var line in source)
+            {
+                yield return parser.GetLine(line, source);
+                source.FileType.Fields = new QUField[] { new QUField("Dummy", 0, 1) };
+            }
+        }
+    }
+}
