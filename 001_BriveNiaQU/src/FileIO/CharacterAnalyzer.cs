@@ -174,7 +174,7 @@ namespace BriveNia.QU.FileIO
 
         public string GetDataType(DatabaseType dbType)
         {
-            if (dbType != DatabaseType.SQLServer)
+            if (dbType != DatabaseType.SqlServer)
             {
                 throw new ArgumentException("Unsupported DatabaseType for GetDataType");
             }

@@ -67,6 +67,11 @@ namespace BriveNia.QU.FileIO
             }
         }
 
+        public static string ToUpperCase(this string Source)
+        {
+            return Source.ToUpper();
+        }
+
         public static string RemoveCharacters(this string Source, params char[] Characters)
         {
             var sb = new StringBuilder();

@@ -6,6 +6,7 @@ namespace BriveNia.QU.FileIO
     public enum ValidationReportType
     {
         Summary,
-        Detailed
+        Detailed,
+        Table
     }
 }
