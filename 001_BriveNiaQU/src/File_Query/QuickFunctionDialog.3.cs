@@ -4,10 +4,8 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using BriveNia.QU.File_Query.Defaults;
 using File_Query;
 using File_Query.Properties;
-using File_Query.V2QF;
 
 namespace BriveNia.QU.File_Query
 {

@@ -1,0 +1,259 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BriveNia.QU.File_Query;
+using BriveNia.QU.FileIO;
+using Xunit;
+
+namespace FileQuery.Tests
+{
+    /// <summary>
+    /// Each quick function: fill its dialog, take the query it builds and run it on a small file.
+    /// </summary>
+    public class QuickFunctionTests
+    {
+        const string Data = "ID,NAME,CITY\n1,Ann,Oslo\n2,Bob,Rome\n3,Ann,Oslo\n4,R2D2,Rome\n";
+        static readonly List<string> Names = new List<string> { "ID", "NAME", "CITY" };
+
+        delegate bool Builder(QuickFunctionDialog d, out string query);
+        static string message;
+
+        /// <summary>
+        /// Shows the dialog through the builder; a timer fills the controls and clicks Done, and
+        /// closes any message box the builder shows afterwards. Null when the builder refuses.
+        /// </summary>
+        static string Build(Builder build, Action<QuickFunctionDialog> fill = null)
+        {
+            message = null;
+            using (var d = new QuickFunctionDialog())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                bool done = false;
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f != d && f.Modal).ToList())
+                    {
+                        message = FormTestHelper.MessageText(f);
+                        f.Close();
+                    }
+                    if (!done && d.Visible)
+                    {
+                        done = true;
+                        fill?.Invoke(d);
+                        Ctl<Button>(d, "btnDone").PerformClick();
+                    }
+                };
+                timer.Start();
+                return build(d, out string query) ? query : null;
+            }
+        }
+
+        static T Ctl<T>(Form d, string name) where T : Control
+        {
+            return (T)d.Controls.Find(name, true)[0];
+        }
+
+        static string WriteFile(string content = Data)
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "qf_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var path = Path.Combine(dir, "data.csv");
+            File.WriteAllText(path, content);
+            return path;
+        }
+
+        /// <summary>
+        /// Runs query text through the engine on a delimited file with a header; returns the results
+        /// file's text (or outPath's, when given).
+        /// </summary>
+        static string Run(string query, string path, string outPath = null, QUFileWriterOptions options = null)
+        {
+            Assert.True(query != null, message);
+            var file = new QUFileInfo(true) { Path = path };
+            FileProcessor.AnalyzeFile(ref file, false);
+            var fields = Names.Select(n => new QUField(n, 0, 0)).ToArray();
+            var source = SourceCodeText.GetQuerySource(query, file, fields, options ?? new QUFileWriterOptions(), true, false, outPath);
+            var errors = QueryProcessor.CompileQuery(source);
+            Assert.True(errors.Count == 0, string.Join("\n", errors) + "\n" + query);
+            using (var process = QueryProcessor.StartQuery())
+            {
+                var error = process.StandardError.ReadToEnd();
+                process.WaitForExit();
+                Assert.True(process.ExitCode == 0, error + "\n" + query);
+            }
+            return File.ReadAllText(outPath ?? QueryProcessor.ResultsFileName).Replace("\r", "");
+        }
+
+        [Fact]
+        public void LineCount()
+        {
+            var q = Build((QuickFunctionDialog d, out string s) => d.GetLineCountQuery(out s, out _));
+            Assert.Equal("4", Run(q, WriteFile()).Split('\n').Last(l => l != ""));
+        }
+
+        [Fact]
+        public void ViewSection()
+        {
+            var q = Build((QuickFunctionDialog d, out string s) => d.GetViewSectionQuery(out s, out _, true), d =>
+            {
+                Ctl<TextBox>(d, "txtVSStartLine").Text = "2";
+                Ctl<TextBox>(d, "txtVSReadCount").Text = "2";
+            });
+            var result = Run(q, WriteFile());
+            Assert.Contains("2,Bob,Rome\n3,Ann,Oslo", result);
+            Assert.DoesNotContain("1,Ann", result);
+            Assert.DoesNotContain("R2D2", result);
+        }
+
+        [Fact]
+        public void ViewEndOfFile()
+        {
+            var q = Build((QuickFunctionDialog d, out string s) => d.GetViewEndOfFileQuery(out s, out _, false));
+            var result = Run(q, WriteFile());
+            Assert.Contains("2,Bob,Rome\n3,Ann,Oslo", result);
+        }
+
+        [Fact]
+        public void DistinctValues()
+        {
+            var q = Build((QuickFunctionDialog d, out string s) => d.GetFreqOfFieldQuery(out s, out _, Names), d =>
+                Ctl<ComboBox>(d, "cmbFFFieldInx1").SelectedIndex = 1);
+            var result = Run(q, WriteFile());
+            Assert.StartsWith("Ann\t2\t", result.Split('\n').First(l => l.StartsWith("Ann")));
+            Assert.Contains("Bob\t1\t", result);
+        }
+
+        [Fact]
+        public void FrequencyReport()
+        {
+            var q = Build((QuickFunctionDialog d, out string s) => d.GetFreqReportQuery(out s, out _, Names), d =>
+                Ctl<TextBox>(d, "txtFRTrackLimit").Text = "100");
+            var result = Run(q, WriteFile());
+            Assert.Contains("Ann", result);
+            Assert.Contains("Oslo", result);
+        }
+
+        [Fact]
+        public void FrequencyReportRefusesEmptyTrackLimit()
+        {
+            var q = Build((QuickFunctionDialog d, out string s) => d.GetFreqReportQuery(out s, out _, Names), d =>
+                Ctl<TextBox>(d, "txtFRTrackLimit").Text = "");
+            Assert.Null(q);
+            Assert.Contains("limit", message);
+        }
+
+        [Fact]
+        public void FindLinesWhere()
+        {
+            var q = Build((QuickFunctionDialog d, out string s) => d.GetFindLinesWhereQuery(out s, out _, Names, true), d =>
+            {
+                Ctl<ComboBox>(d, "cmbFVFFieldInx1").SelectedIndex = 2;
+                Ctl<TextBox>(d, "txtFVFParameter1").Text = "Ann";
+            });
+            var result = Run(q, WriteFile());
+            Assert.Contains("1,Ann,Oslo\n3,Ann,Oslo", result);
+            Assert.DoesNotContain("Bob", result);
+        }
+
+        [Fact]
+        public void FindCharacterType()
+        {
+            var q = Build((QuickFunctionDialog d, out string s) => d.GetFindCharacterTypeQuery(out s, out _, Names), d =>
+            {
+                Ctl<ComboBox>(d, "cmbFCTField").SelectedIndex = 2;
+                Ctl<ComboBox>(d, "cmbFCTCharType").SelectedIndex = 1;
+            });
+            var result = Run(q, WriteFile());
+            Assert.Contains("4,R2D2,Rome", result);
+            Assert.DoesNotContain("Ann", result);
+        }
+
+        [Fact]
+        public void FieldLength()
+        {
+            var q = Build((QuickFunctionDialog d, out string s) => d.GetFieldLengthQuery(out s, out _, Names), d =>
+            {
+                Ctl<ComboBox>(d, "cmbFLType").SelectedIndex = 1;
+                Ctl<ComboBox>(d, "cmbFLField").SelectedIndex = 2;
+            });
+            Assert.Equal("4", Run(q, WriteFile()).Split('\n').Last(l => l != ""));
+        }
+
+        [Fact]
+        public void DuplicateValues()
+        {
+            var options = new QUFileWriterOptions();
+            var q = Build((QuickFunctionDialog d, out string s) => d.GetDuplicateValuesQuery(out s, out _, Names, ref options, true), d =>
+            {
+                Ctl<ComboBox>(d, "cmbDVField1").SelectedIndex = 1;
+                Ctl<ComboBox>(d, "cmbDVField2").SelectedIndex = 3;
+            });
+            var result = Run(q, WriteFile(), null, options);
+            Assert.Contains("Ann-Oslo,2", result);
+            Assert.DoesNotContain("Bob", result);
+        }
+
+        [Fact]
+        public void SplitFile()
+        {
+            var path = WriteFile();
+            var q = Build((QuickFunctionDialog d, out string s) => d.GetSplitFileQuery(out s, out _, Names, path, true), d =>
+                Ctl<TextBox>(d, "txtSFSplitCount").Text = "2");
+            Run(q, path);
+            var first = path.Replace(".csv", "_1.csv");
+            Assert.Equal("ID,NAME,CITY\n1,Ann,Oslo\n2,Bob,Rome\n", File.ReadAllText(first).Replace("\r", ""));
+            Assert.Contains("4,R2D2,Rome", File.ReadAllText(path.Replace(".csv", "_2.csv")));
+        }
+
+        [Fact]
+        public void ModifyLayout()
+        {
+            var path = WriteFile();
+            var outPath = path.Replace("data.csv", "out.csv");
+            var options = new QUFileWriterOptions();
+            bool header = true, custom = false, toFile = true, append = false;
+            string outName = outPath;
+            var q = Build((QuickFunctionDialog d, out string s) => d.GetModifyLayoutQuery(out s, out _, Names, ref options, ref header, ref custom, ref toFile, ref append, ref outName), d =>
+            {
+                var list = Ctl<ListView>(d, "lsbMLFields");
+                list.Items[2].Selected = true;
+                Ctl<Button>(d, "btnMLRemoveField").PerformClick();
+            });
+            Run(q, path, outName, options);
+            Assert.Equal("ID,NAME\n1,Ann\n2,Bob\n3,Ann\n4,R2D2\n", File.ReadAllText(outPath).Replace("\r", ""));
+        }
+
+        [Fact]
+        public void UpdateFields()
+        {
+            bool header = true, toFile = false, append = false;
+            string outName = "";
+            var q = Build((QuickFunctionDialog d, out string s) => d.GetUpdateFieldQuery(out s, out _, Names, false, ref header, "ID,NAME,CITY", ref toFile, ref append, ref outName), d =>
+            {
+                Ctl<ComboBox>(d, "cmbUFField1").SelectedIndex = 2;
+                Ctl<TextBox>(d, "txtUFUpdateValue1").Text = "X";
+            });
+            var result = Run(q, WriteFile());
+            Assert.Contains("1,Ann,X\n2,Bob,X", result);
+            Assert.DoesNotContain("Oslo", result);
+        }
+
+        [Fact]
+        public void ValidateFieldCount()
+        {
+            var q = Build((QuickFunctionDialog d, out string s) => d.GetValidateFieldCountQuery(out s, out _, 3, ','));
+            var result = Run(q, WriteFile(Data + "5,Eve\n"));
+            Assert.Equal("6,2", result.Split('\n').Last(l => l != ""));
+        }
+
+        [Fact]
+        public void ValidateLineLength()
+        {
+            var q = Build((QuickFunctionDialog d, out string s) => d.GetValidateLineLengthQuery(out s, out _, 10, false, ','));
+            var result = Run(q, WriteFile());
+            Assert.Equal("5,11", result.Split('\n').Last(l => l != ""));
+        }
+    }
+}
