@@ -18,7 +18,8 @@ namespace BriveNia.QU.FileIO
         public QUFileWriter(string path, bool append, QUFileWriterOptions options, Encoding encoding)
         {
             this.options = options;
-            writer = new StreamWriter(path, append, encoding) { NewLine = options.EolStr };
+            // UTF-8 output is written without a byte-order mark.
+            writer = new StreamWriter(path, append, encoding is UTF8Encoding ? new UTF8Encoding(false) : encoding) { NewLine = options.EolStr };
         }
 
         private string formatValue(object value, bool quote)

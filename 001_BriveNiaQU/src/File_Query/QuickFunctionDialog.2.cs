@@ -601,8 +601,7 @@ string[] query = null;";
         // The script seeks to 32 KB before the end. For example, a 100,000-byte file starts at
         // byte 67,232, and files of 32 KB or less are read from byte 0. The first ReadLine
         // discards the partial line at that position, which also drops a whole first line when
-        // reading starts at 0. Removing the final two characters assumes that each appended line
-        // ended in a two-character Environment.NewLine.
+        // reading starts at 0. The final Environment.NewLine is removed before the split.
         ResultQuery +=
   @"
 using (StreamReader sr = new StreamReader(inputPath, Encoding.Default) )
@@ -628,7 +627,7 @@ using (StreamReader sr = new StreamReader(inputPath, Encoding.Default) )
     }
 
     sb.Replace((char)0, (char)216); //replace nulls with the null set character, as this would otherwise be treated as the end of the file
-    sb.Remove(sb.Length - 2, 2); //remove the last CRLF
+    sb.Remove(sb.Length - Environment.NewLine.Length, Environment.NewLine.Length); //remove the last new line
 
     query = sb.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.None);
 }
