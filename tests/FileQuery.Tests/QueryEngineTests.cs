@@ -60,6 +60,7 @@ namespace FileQuery.Tests
             var file = analyse(people);
             Assert.Equal(people.Replace("\r", "").TrimEnd().Split('\n'), run(file, "var query = (\r\n  from line in inputFile\r\n  select line\r\n);"));
             Assert.Equal(new[] { "name,city", "Ann,Oslo", "Bob,Rome", "Cid,Oslo" }, run(file, "var query = (\r\n  from line in inputFile\r\n  select line[0], line[2]\r\n);"));
+            Assert.Equal("4", File.ReadAllLines(QueryProcessor.StatusFileName)[0]);
         }
 
         [Fact]

@@ -63,7 +63,7 @@ namespace BriveNia.QU.File_Query
             {
                 // Only the bare file name is kept so the tip lookup below can compare it against
                 // "name.tip"; the full path is rebuilt from the category folder when reading.
-                files[i] = files[i].Substring(files[i].LastIndexOf('\\') + 1);
+                files[i] = System.IO.Path.GetFileName(files[i]);
             }
 
             //Create HelpItem objects from directory names and adding tooltips from the .tip
@@ -77,7 +77,7 @@ namespace BriveNia.QU.File_Query
 
                 HelpItem item = new HelpItem();
                 item.FullPath = cat;
-                item.Name = cat.Substring(cat.LastIndexOf('\\') + 1);
+                item.Name = System.IO.Path.GetFileName(cat);
                 if (files.Contains(item.Name + ".tip"))
                 {
                     // The tip is read from beside the category folder, so a shipped and a per-user

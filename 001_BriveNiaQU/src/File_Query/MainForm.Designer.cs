@@ -521,6 +521,7 @@ namespace BriveNia.QU.File_Query
             bwQuery.WorkerSupportsCancellation = true;
             bwQuery.DoWork += new System.ComponentModel.DoWorkEventHandler(bwQuery_DoWork);
             bwQuery.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(bwQuery_RunWorkerCompleted);
+            dlgOpenFile.FileName = "";
             dlgOpenFile.Filter = "Text files (*.txt;*.csv)|*.txt;*.csv|All files (*.*)|*.*";
             dlgSaveFile.Filter = "Text files (*.txt;*.csv)|*.txt;*.csv|All files (*.*)|*.*";
             // 

@@ -144,12 +144,13 @@ namespace BriveNia.QU.File_Query
                 lit(outType.Delimiter), lit(outType.IsQuoted), lit(outType.TrimFields), lit(outType.ToUpperCase)));
             sb.AppendLine(string.Format("outOptions.Header = {0};\r\noutOptions.Footer = {1};", lit(header), lit(outOptions.Footer)));
             sb.AppendLine("using (var __status = new FileStream(" + lit(QueryProcessor.StatusFileName) + ", FileMode.Create, FileAccess.Write, FileShare.ReadWrite))\r\n{");
-            sb.AppendLine("var __last = DateTime.MinValue;");
-            sb.AppendLine("inputFile.LineRead = __n => { if ((DateTime.Now - __last).TotalMilliseconds < 200) return; __last = DateTime.Now; var __b = Encoding.ASCII.GetBytes(__n + \"\\r\\n\"); __status.Position = 0; __status.Write(__b, 0, __b.Length); __status.Flush(); };");
+            sb.AppendLine("var __last = DateTime.MinValue;\r\nint __line = 0;");
+            sb.AppendLine("Action __write = () => { var __b = Encoding.ASCII.GetBytes(__line + \"\\r\\n\"); __status.Position = 0; __status.Write(__b, 0, __b.Length); __status.Flush(); };");
+            sb.AppendLine("inputFile.LineRead = __n => { __line = __n; if ((DateTime.Now - __last).TotalMilliseconds < 200) return; __last = DateTime.Now; __write(); };");
             sb.AppendLine("#line 1");
             sb.AppendLine(ConvertSelects(queryText));
             sb.AppendLine("#line default");
-            sb.AppendLine(string.Format("using (var __writer = new QUFileWriter({0}, {1}, outOptions, __encoding))\r\n{{\r\n__writer.WriteQuery(query);\r\n}}",
+            sb.AppendLine(string.Format("using (var __writer = new QUFileWriter({0}, {1}, outOptions, __encoding))\r\n{{\r\n__writer.WriteQuery(query);\r\n}}\r\n__write();",
                 lit(outputPath ?? QueryProcessor.ResultsFileName), lit(outputPath != null && inFile.Append)));
             sb.AppendLine("}\r\nreturn 0;\r\n}\r\ncatch (Exception __ex)\r\n{\r\nConsole.Error.WriteLine(__ex.Message);\r\nreturn 1;\r\n}\r\n}\r\n}");
             return sb.ToString();
