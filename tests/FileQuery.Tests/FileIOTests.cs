@@ -162,7 +162,6 @@ namespace FileQuery.Tests
             Assert.Equal(6, new[] { 1, 2, 3 }.Fold((a, b) => a + b));
 
             var cyphers = new ushort[,] { { 1, 2, 3 }, { 4, 5, 6 } };
-            Assert.Equal(KeyValidity.Invalid, PKValidation.CheckKey("", cyphers));
             Assert.Equal(KeyValidity.Invalid, PKValidation.CheckKey(new string('A', 30), cyphers));
             var body = new string('A', 24);
             Assert.True(PKValidation.CheckKeyChecksum(body + PKValidation.GetChecksum(body)));

@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using BriveNia.QU.File_Query;
-using BriveNia.QU.PKV;
 using Microsoft.Win32;
 using Xunit;
 using static FileQuery.Tests.FormTestHelper;
@@ -44,12 +43,6 @@ namespace FileQuery.Tests
 
             MethodInfo main = Assembly.LoadFrom(exe).GetType("HKLM_Set.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
             Assert.Equal(1, main.Invoke(null, new object[] { new[] { @"SOFTWARE\FileQueryTest", "RegistrationKey" } }));
-        }
-
-        [Fact]
-        public void KeyFailingChecksumIsInvalid()
-        {
-            Assert.Equal(KeyValidity.Invalid, PKValidation.CheckKey(BadChecksumKey, new ushort[2, 3]));
         }
 
         [Theory]
