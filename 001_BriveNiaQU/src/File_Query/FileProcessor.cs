@@ -48,17 +48,12 @@ namespace BriveNia.QU.File_Query
             file.LineCount = endOfFile ? lines.Count : 0;
             file.EstLineCount = endOfFile || charsRead == 0 ? lines.Count : file.Size * lines.Count / charsRead;
 
-            // The delimiter is the candidate found most often in the first line and as often in every sampled line.
+            // The delimiter is the candidate found most often in the first line and as often in every
+            // sampled line, or else the one found most often in the first line.
             var sample = lines.Where(l => l.Length > 0).ToList();
-            var found = delimiters
-                .Select(d => new { Delimiter = d, Count = file.FirstLine.Count(c => c == d) })
-                .Where(d => d.Count > 0 && sample.All(l => l.Count(c => c == d.Delimiter) == d.Count))
-                .OrderByDescending(d => d.Count).FirstOrDefault();
-            if (found == null)
-            {
-                found = delimiters.Select(d => new { Delimiter = d, Count = file.FirstLine.Count(c => c == d) })
-                    .Where(d => d.Count > 0).OrderByDescending(d => d.Count).FirstOrDefault();
-            }
+            var counts = delimiters.Select(d => new { Delimiter = d, Count = file.FirstLine.Count(c => c == d) })
+                .Where(d => d.Count > 0).OrderByDescending(d => d.Count).ToList();
+            var found = counts.FirstOrDefault(d => sample.All(l => l.Count(c => c == d.Delimiter) == d.Count)) ?? counts.FirstOrDefault();
 
             if (found == null)
             {

@@ -135,12 +135,7 @@ namespace BriveNia.QU.File_Query
 
         private void testSyntax()
         {
-            if (compileExe())
-            {
-                setResultsText("Compiles Successfully");
-                File.Delete(QueryProcessor.ExeFileName);
-            }
-            tcBottomPane.SelectedIndex = 1;
+            tsmiParseQuery_Click(this, EventArgs.Empty);
         }
 
         private bool canWriteToFile(string path)

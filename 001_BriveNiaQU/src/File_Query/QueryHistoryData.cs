@@ -60,6 +60,6 @@ namespace BriveNia.QU.File_Query
             return string.Format("{0}: {1}", RunDate.ToString("MM/dd/yyyy"), Description);
         }
 
-        static string queryHistDir = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\BriveNia Software\\File Query\\Query History";
+        internal static string queryHistDir = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\BriveNia Software\\File Query\\Query History";
     }
 }

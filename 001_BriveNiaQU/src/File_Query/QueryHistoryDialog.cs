@@ -34,8 +34,7 @@ namespace BriveNia.QU.File_Query
 
         private void loadHistory()
         {
-            // The same folder QueryHistoryData.SaveToFile writes to.
-            string queryHistDir = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\BriveNia Software\\File Query\\Query History";
+            string queryHistDir = QueryHistoryData.queryHistDir;
 
             lsbHistory.Items.Clear();
             txtQuery.Text = "";
