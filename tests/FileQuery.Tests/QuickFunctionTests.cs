@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -108,14 +109,6 @@ namespace FileQuery.Tests
         }
 
         [Fact]
-        public void ViewEndOfFile()
-        {
-            var q = Build((QuickFunctionDialog d, out string s) => d.GetViewEndOfFileQuery(out s, out _, false));
-            var result = Run(q, WriteFile());
-            Assert.Contains("2,Bob,Rome\n3,Ann,Oslo", result);
-        }
-
-        [Fact]
         public void DistinctValues()
         {
             var q = Build((QuickFunctionDialog d, out string s) => d.GetFreqOfFieldQuery(out s, out _, Names), d =>
@@ -196,18 +189,6 @@ namespace FileQuery.Tests
         }
 
         [Fact]
-        public void SplitFile()
-        {
-            var path = WriteFile();
-            var q = Build((QuickFunctionDialog d, out string s) => d.GetSplitFileQuery(out s, out _, Names, path, true), d =>
-                Ctl<TextBox>(d, "txtSFSplitCount").Text = "2");
-            Run(q, path);
-            var first = path.Replace(".csv", "_1.csv");
-            Assert.Equal("ID,NAME,CITY\n1,Ann,Oslo\n2,Bob,Rome\n", File.ReadAllText(first).Replace("\r", ""));
-            Assert.Contains("4,R2D2,Rome", File.ReadAllText(path.Replace(".csv", "_2.csv")));
-        }
-
-        [Fact]
         public void ModifyLayout()
         {
             var path = WriteFile();
@@ -254,6 +235,97 @@ namespace FileQuery.Tests
             var q = Build((QuickFunctionDialog d, out string s) => d.GetValidateLineLengthQuery(out s, out _, 10, false, ','));
             var result = Run(q, WriteFile());
             Assert.Equal("5,11", result.Split('\n').Last(l => l != ""));
+        }
+
+        // through the main form's menu ///////////////////////////////////////////////////////////
+
+        /// <summary>
+        /// Opens the file in the main form (a new one unless given), picks the quick function from
+        /// its menu, fills the dialog, clicks Done and waits for the run; returns the form.
+        /// </summary>
+        static MainForm FromMenu(string path, string menuItem, Action<QuickFunctionDialog> fill, MainForm form = null)
+        {
+            form = form ?? FormTestHelper.NewMainForm();
+            FormTestHelper.Get<ToolStripTextBox>(form, "txtFilePath").Text = path;
+            FormTestHelper.Call(form, "txtFilePath_KeyPress", form, new KeyPressEventArgs('\r'));
+            FormTestHelper.CloseModal(() => FormTestHelper.Get<ToolStripMenuItem>(form, menuItem).PerformClick(), d =>
+            {
+                fill?.Invoke((QuickFunctionDialog)d);
+                Ctl<Button>(d, "btnDone").PerformClick();
+            });
+            FormTestHelper.PumpUntil(() => !FormTestHelper.Get<BackgroundWorker>(form, "bwQuery").IsBusy);
+            return form;
+        }
+
+        static string Results(MainForm form)
+        {
+            return FormTestHelper.Get<RichTextBox>(form, "txtResults").Text;
+        }
+
+        [Fact]
+        public void ViewEndOfFileShowsEveryLineOfASmallFile()
+        {
+            const string noHeader = "10|apple|red\n20|pear|green\n30|plum|purple\n";
+            using (var form = FromMenu(WriteFile(noHeader), "tsmiQFViewEndOfFile", null))
+            {
+                Assert.Equal(noHeader, Results(form));
+                FromMenu(WriteFile(), "tsmiQFViewEndOfFile", null, form);
+                Assert.Equal(Data, Results(form));
+            }
+        }
+
+        [Fact]
+        public void ViewSectionHeaderOfOneFieldAndLineNumber()
+        {
+            using (var form = FromMenu(WriteFile(), "tsmiQFViewSection", d =>
+            {
+                Ctl<TextBox>(d, "txtVSStartLine").Text = "2";
+                Ctl<TextBox>(d, "txtVSReadCount").Text = "2";
+                Ctl<RadioButton>(d, "rdoVSFields").Checked = true;
+                Ctl<TextBox>(d, "txtVSFields").Text = "1";
+                Ctl<CheckBox>(d, "chkVSIncLineNum").Checked = true;
+            }))
+            {
+                Assert.StartsWith("LINE_NUMBER,NAME\n", Results(form));
+            }
+        }
+
+        [Fact]
+        public void ModifyLayoutAndUpdateFieldsWriteTheFileNamedInTheirDialog()
+        {
+            var path = WriteFile();
+            var dir = Path.GetDirectoryName(path);
+            using (var form = FromMenu(path, "tsmiQFModifyLayout", d =>
+            {
+                FormTestHelper.Get<ToolStripButton>(d, "tsbMLWriteToFile").Checked = true;
+                Ctl<TextBox>(d, "txtMLFileName").Text = "layout.csv";
+            }))
+            {
+                Assert.Equal(Data, File.ReadAllText(Path.Combine(dir, "layout.csv")));
+                Assert.Contains("layout.csv", Results(form));
+                FromMenu(path, "tsmiQFUpdateFields", d =>
+                {
+                    Ctl<ComboBox>(d, "cmbUFField1").SelectedIndex = 2;
+                    Ctl<TextBox>(d, "txtUFUpdateValue1").Text = "X";
+                    Ctl<TextBox>(d, "txtUFFileName").Text = "updated.csv";
+                }, form);
+                Assert.Contains("1,Ann,X\n", File.ReadAllText(Path.Combine(dir, "updated.csv")));
+                Assert.Equal(Data, File.ReadAllText(Path.Combine(dir, "layout.csv")));
+                Assert.False(File.Exists(Path.Combine(dir, "data_out.csv")));
+            }
+        }
+
+        [Fact]
+        public void SplitFileByRecordCountMakesNoHeaderOnlyFile()
+        {
+            var path = WriteFile();
+            using (var form = FromMenu(path, "tsmiQFSplitFile", d => Ctl<TextBox>(d, "txtSFSplitCount").Text = "2"))
+            {
+                Assert.Equal("ID,NAME,CITY\n1,Ann,Oslo\n2,Bob,Rome\n", File.ReadAllText(path.Replace(".csv", "_1.csv")));
+                Assert.Equal("ID,NAME,CITY\n3,Ann,Oslo\n4,R2D2,Rome\n", File.ReadAllText(path.Replace(".csv", "_2.csv")));
+                Assert.False(File.Exists(path.Replace(".csv", "_3.csv")));
+                Assert.DoesNotContain("_3", Results(form));
+            }
         }
     }
 }

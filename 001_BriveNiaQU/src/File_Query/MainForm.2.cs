@@ -234,8 +234,9 @@ namespace BriveNia.QU.File_Query
             {
                 outFormatChanged = true;
                 // For example, with a save path of C:\out\a.txt and a dialog result of b.txt, this
-                // becomes C:\out\b.txt. dlgSaveFile.FileName itself is not changed.
+                // becomes C:\out\b.txt, and is applied to dlgSaveFile.FileName as leaving the box does.
                 this.txtOutputPath.Text = System.IO.Path.GetDirectoryName(this.dlgSaveFile.FileName) + "\\" + fileName;
+                txtOutputPath_Leave(this, EventArgs.Empty);
                 this.tsmiWriteToFile.Checked = writeToFile;
                 this.tsmiAppend.Checked = append;
                 this.tsbUpperCase.Checked = this.outFormat.FileType.ToUpperCase;
@@ -302,6 +303,7 @@ namespace BriveNia.QU.File_Query
                 ref writeToFile, ref append, ref fileName))
             {
                 this.txtOutputPath.Text = System.IO.Path.GetDirectoryName(this.dlgSaveFile.FileName) + "\\" + fileName;
+                txtOutputPath_Leave(this, EventArgs.Empty);
                 this.tsmiWriteToFile.Checked = writeToFile;
                 this.tsmiAppend.Checked = append;
                 loadQuery(query, "Update Fields", this.curFile.Delimiter, runAction);

@@ -104,10 +104,8 @@ query.Add(outPath.Replace(""@"", curFileCount.ToString()));
 //loop through each line of the file
 foreach (var line in inputFile)
 {
-  splitOut.Write(line + outOptions.EolStr);
-  
-  //if the line number is divisible by " + numOfRecords.ToString() + @", then start a new split
-  if ((++lineNum % " + numOfRecords.ToString() + @") == 0)
+  //if the lines written so far are a multiple of " + numOfRecords.ToString() + @", then start a new split for this line
+  if (lineNum > 0 && (lineNum % " + numOfRecords.ToString() + @") == 0)
   {
     splitOut.Close();
     splitOut = new StreamWriter(outPath.Replace(""@"", (++curFileCount).ToString()));
@@ -119,6 +117,8 @@ foreach (var line in inputFile)
             ResultQuery += "    splitOut.Write(FirstLineInFile + outOptions.EolStr);\r\n";
 
           ResultQuery += @"  }
+  splitOut.Write(line + outOptions.EolStr);
+  lineNum++;
 }
 splitOut.Close();
 ";
@@ -600,8 +600,8 @@ string[] query = null;";
           ResultQuery += Environment.NewLine + "outOptions.Header = FirstLineInFile; //display the header";
         // The script seeks to 32 KB before the end. For example, a 100,000-byte file starts at
         // byte 67,232, and files of 32 KB or less are read from byte 0. The first ReadLine
-        // discards the partial line at that position, which also drops a whole first line when
-        // reading starts at 0. The final Environment.NewLine is removed before the split.
+        // discards the partial line at that position; at byte 0 it discards only the header,
+        // which is written from FirstLineInFile. The final Environment.NewLine is removed before the split.
         ResultQuery +=
   @"
 using (StreamReader sr = new StreamReader(inputPath, Encoding.Default) )
@@ -611,7 +611,7 @@ using (StreamReader sr = new StreamReader(inputPath, Encoding.Default) )
     StringBuilder sb = new StringBuilder(bufferWidth);
     long filePos = (bufferWidth < sr.BaseStream.Length) ? sr.BaseStream.Length - bufferWidth : 0; //if bufferWidth is greater than sr.BaseStream.Length, then leave the position at 0, and display the whole file
     sr.BaseStream.Position = filePos; //set the correct position
-    string currentLine = sr.ReadLine(); //reads in the end of the first line, and ignores it (because it probably is not a whole line
+    string currentLine = (filePos > 0 || " + (WriteHeader ? "true" : "false") + @") ? sr.ReadLine() : null; //reads in the end of the first line (or the header), and ignores it (because it probably is not a whole line
 
     //check to see if this didn't read in the entire last line
     if (sr.EndOfStream)
@@ -740,13 +740,9 @@ using (StreamReader sr = new StreamReader(inputPath, Encoding.Default) )
           else
           {
             newHeader = "var curHeader = outOptions.Header;" + Environment.NewLine;
-            // With several fields, the part of the existing header up to its first output
-            // delimiter is replaced by LINE_NUMBER. With one field, LINE_NUMBER is prepended
-            // directly to it.
-            if (fields.Length > 1)
-              newHeader += "outOptions.Header = \"LINE_NUMBER\" + curHeader.SubStr(curHeader.IndexOf(outFileType.Delimiter));";
-            else
-              newHeader += "outOptions.Header = \"LINE_NUMBER\" + curHeader;";
+            // The part of the existing header up to its first output delimiter (the line number's
+            // title) is replaced by LINE_NUMBER.
+            newHeader += "outOptions.Header = \"LINE_NUMBER\" + curHeader.SubStr(curHeader.IndexOf(outFileType.Delimiter));";
           }
         }
 

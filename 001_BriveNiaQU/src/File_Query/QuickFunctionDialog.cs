@@ -409,16 +409,9 @@ outOptions.Header = ""LINE_COUNT"";
                         // the select.
                         _header = @"var curHeader = outOptions.Header;" + Environment.NewLine;
 
-                        if (_fields.Length > 1)
-                        {
-                            // With several fields, the text before the first delimiter is dropped
-                            // and LINE_NUMBER takes its place.
-                            _header += @"outOptions.Header = ""LINE_NUMBER"" + curHeader.SubStr(curHeader.IndexOf(outFileType.Delimiter));";
-                        }
-                        else
-                        {
-                            _header += @"outOptions.Header = ""LINE_NUMBER"" + curHeader;";
-                        }//if
+                        // The text before the first delimiter (the line number's title) is
+                        // dropped and LINE_NUMBER takes its place.
+                        _header += @"outOptions.Header = ""LINE_NUMBER"" + curHeader.SubStr(curHeader.IndexOf(outFileType.Delimiter));";
                     }//if
                 }
 
