@@ -185,6 +185,28 @@ namespace FileQuery.Tests
         }
 
         [Fact]
+        public void CustomTemplatesRefusesADuplicateTitle()
+        {
+            string template = UserTemplate("var query = 1;");
+            try
+            {
+                Form message = null;
+                CloseModal(() => new CustomTemplatesDialog().EditCustomTemplates(), templates =>
+                {
+                    ComboBox categories = Ctl<ComboBox>(templates, "cmbCategory");
+                    categories.SelectedIndex = categories.FindStringExact(CategoryName(template));
+                    Click(templates, "btnAddTemplate");
+                    Ctl<TextBox>(templates, "txtTitle").Text = "Test";
+                    message = CloseModal(() => Click(templates, "btnEnterTitle"));
+                    templates.Close();
+                });
+                Assert.Equal("The title already exists in this category.", MessageText(message));
+                Assert.Contains("var query = 1;", File.ReadAllText(template));
+            }
+            finally { RemoveUserTemplate(template); }
+        }
+
+        [Fact]
         public void CustomTemplatesEditCategoriesAddsACategory()
         {
             string name = "fqtest" + Guid.NewGuid().ToString("N");

@@ -108,6 +108,27 @@ namespace FileQuery.Tests
         }
 
         [Fact]
+        public void ValidationReportNamesTheLineCountOnlyWhenItDiffers()
+        {
+            var file = reader("a,b\n1,2\n3,4\n", true);
+            var options = new ValidationReportOptions(file) { LineCount = 2 };
+            Assert.DoesNotContain(file.ValidationReport(options), l => l.StartsWith("Invalid Line Count"));
+            options.LineCount = 3;
+            Assert.Contains("Invalid Line Count: Expected 3", file.ValidationReport(options));
+        }
+
+        [Fact]
+        public void ValidationReportCountsAShortLineAndReadsItsMissingValueAsEmpty()
+        {
+            var file = reader("a,b\n1,2\n3\n", true);
+            var options = new ValidationReportOptions(file) { FieldCount = 2 };
+            options[1].IsRequired = true;
+            var report = file.ValidationReport(options).ToList();
+            Assert.Contains("Field Count Failures: 1", report);
+            Assert.Contains("  Is Required Faiures: 1", report);
+        }
+
+        [Fact]
         public void AsAmexSlicesEachRecordByItsType()
         {
             var text = "HEADER\n" + "ABCDEFGHIJKLM0042 John Smith".PadRight(42) + "1\n" + "ABCDEFGHIJKLM0007 Ann Jones".PadRight(42) + "2\n";

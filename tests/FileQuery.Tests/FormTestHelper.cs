@@ -23,6 +23,39 @@ namespace FileQuery.Tests
             return path;
         }
 
+        static string shippedHelp = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Documentation");
+        static bool madeShippedHelp;
+
+        /// <summary>
+        /// A new per-user template category holding the template "Test" with the code; returns the
+        /// template's path. Help categories are read beside the running exe first, here the test
+        /// host, which has none: an empty help folder stands there until RemoveUserTemplate.
+        /// </summary>
+        public static string UserTemplate(string code)
+        {
+            if (!Directory.Exists(shippedHelp))
+            {
+                Directory.CreateDirectory(Path.Combine(shippedHelp, "InLineHelp"));
+                madeShippedHelp = true;
+            }
+            string dir = HelpFunctions.CustomCategoryDir + "\\fqtest" + Guid.NewGuid().ToString("N");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(dir + "\\Test.txt", "Test" + Environment.NewLine + code + Environment.NewLine + "~help");
+            return dir + "\\Test.txt";
+        }
+
+        public static void RemoveUserTemplate(string template)
+        {
+            Directory.Delete(Path.GetDirectoryName(template), true);
+            if (madeShippedHelp) { Directory.Delete(shippedHelp, true); }
+            madeShippedHelp = false;
+        }
+
+        public static string CategoryName(string template)
+        {
+            return Path.GetFileName(Path.GetDirectoryName(template));
+        }
+
         /// <summary>
         /// Shows the form on this thread with the Windows Forms synchronization context, so
         /// BackgroundWorker completions come back to it.

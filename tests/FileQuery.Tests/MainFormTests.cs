@@ -15,12 +15,14 @@ namespace FileQuery.Tests
         readonly string input = TempFile("id,name,city\r\n1,Smith,Oslo\r\n2,Lee,Rome\r\n3,Brown,Paris\r\n");
         readonly string output = Path.Combine(Path.GetTempPath(), "fqtest_" + Guid.NewGuid().ToString("N") + ".txt");
         MainForm form;
+        string template;
 
         public void Dispose()
         {
             if (form != null) { form.Close(); form.Dispose(); }
             File.Delete(input);
             File.Delete(output);
+            if (template != null) { RemoveUserTemplate(template); }
         }
 
         T C<T>(string name) { return Get<T>(form, name); }
@@ -73,6 +75,17 @@ namespace FileQuery.Tests
         }
 
         [Fact]
+        public void QuotedFileIsRecognisedOnOpening()
+        {
+            Open(TempFile("id,name,city\n1,\"Smith, John\",Paris\n2,\"Doe, Jane\",Rome\n"));
+            Assert.True(C<ToolStripButton>("tsbQuoted").Checked);
+            Assert.Equal(new[] { "0: id", "1: name", "2: city" }, Fields);
+            SetQuery("var query = (\n  from line in inputFile\n  select line[1]\n);");
+            Run();
+            Assert.Equal("name\nSmith, John\nDoe, Jane\n", Results);
+        }
+
+        [Fact]
         public void FilePropertyButtonsRereadFields()
         {
             Open(input);
@@ -117,6 +130,44 @@ namespace FileQuery.Tests
             SetQuery("");
             C<ToolStripButton>("tsbPasteHelpItem").PerformClick();
             Assert.Equal("var query = (\n  from line in inputFile\n  select line\n).Count();\n\noutOptions.Header = \"LINE_COUNT\";", C<RichTextBox>("txtQuery").Text);
+        }
+
+        /// <summary>
+        /// Opens the input and pastes a new per-user template, chosen in the help lists.
+        /// </summary>
+        void PasteUserTemplate()
+        {
+            template = UserTemplate("var query = 1;");
+            Open(input);
+            ToolStripComboBox categories = C<ToolStripComboBox>("cmbHelpCategory");
+            categories.SelectedItem = categories.Items.Cast<HelpItem>().Single(c => c.Name == CategoryName(template));
+            C<ToolStripComboBox>("cmbHelpItem").SelectedIndex = 0;
+            SetQuery("");
+            C<ToolStripButton>("tsbPasteHelpItem").PerformClick();
+        }
+
+        [Fact]
+        public void UserTemplateCategoryShowsAndItsTemplatePastes()
+        {
+            PasteUserTemplate();
+            Assert.Equal("var query = 1;", C<RichTextBox>("txtQuery").Text);
+        }
+
+        [Fact]
+        public void PastedTemplateCanBeSavedInTheEditor()
+        {
+            PasteUserTemplate();
+            Form message = null;
+            CloseModal(() => C<ToolStripMenuItem>("tsmiEditCustomTemplates").PerformClick(), editor =>
+            {
+                ComboBox categories = (ComboBox)editor.Controls.Find("cmbCategory", true)[0];
+                categories.SelectedIndex = categories.FindStringExact(CategoryName(template));
+                editor.Controls.Find("txtCode", true)[0].Text = "var query = 2;";
+                message = CloseModal(() => Call(editor, "txtCode_Leave", editor, EventArgs.Empty));
+                editor.Close();
+            });
+            Assert.Null(message);
+            Assert.Equal("Test\nvar query = 2;\n~help", File.ReadAllText(template));
         }
 
         [Fact]
@@ -213,6 +264,16 @@ namespace FileQuery.Tests
             Run();
             C<Button>("btnNormalize").PerformClick();
             Assert.StartsWith("id,name ,city \n1 ,Smith,Oslo \n", Results);
+        }
+
+        [Fact]
+        public void ValidationErrorShowsTheReportBeforeIt()
+        {
+            Open(input);
+            SetQuery("var options = new ValidationReportOptions(inputFile) { ErrorOnFaiure = true };\noptions[1].MaxLength = 3;\nvar query = inputFile.ValidationReport(options);");
+            Run();
+            Assert.StartsWith("There was a validation error within the file.", Results);
+            Assert.Contains("Lines Failed: 2", Results);
         }
 
         [Fact]

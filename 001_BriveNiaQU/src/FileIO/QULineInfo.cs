@@ -24,7 +24,7 @@ namespace BriveNia.QU.FileIO
 
         public string this[int index]
         {
-            get { return Fields[index].ToString(); }
+            get { return index < Fields.Length ? Fields[index].ToString() : ""; }
         }
 
         public string[] AllFields

@@ -167,10 +167,8 @@ namespace BriveNia.QU.FileIO
         /// </summary>
         private IEnumerable<string> reportOnReport(ValidationReportInfo reportInfo)
         {
-            if (this.options.LineCount >= 0)
+            if (reportInfo.LineCountFailure)
             {
-                // This line is written whenever a line count is expected, even when the actual
-                // count matched; LineCountFailure is not consulted here.
                 yield return string.Format("Invalid Line Count: Expected {0:#,0}", this.options.LineCount);
             }
             if (this.options.FieldCount >= 0)
@@ -302,8 +300,8 @@ namespace BriveNia.QU.FileIO
                 // counts cover all lines rather than stopping at the first failure.
                 foreach (var field in validationFields)
                 {
-                    // Index is the field's definition index; the line indexer is assumed to accept
-                    // it.
+                    // Index is the field's definition index; the line indexer gives an empty value
+                    // past the values a short line holds.
                     if (!field.AnalyzeValue(line[field.Options.Index]))
                     {
                         lineFailure = true;

@@ -230,7 +230,7 @@ namespace BriveNia.QU.File_Query
 
         private void btnEnterTitle_Click(object sender, EventArgs e)
         {
-            if (txtTitle.Text.Length > 0 && !cmbTitles.Items.Contains(txtTitle.Text))
+            if (txtTitle.Text.Length > 0 && cmbTitles.FindStringExact(txtTitle.Text) < 0)
             {
                 // Saving before the reload makes the new file show up in the list, so
                 // FindStringExact can select it.

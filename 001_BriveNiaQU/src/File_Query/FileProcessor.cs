@@ -67,7 +67,9 @@ namespace BriveNia.QU.File_Query
             file.Type = QUFileType.Delimited;
             file.Delimiter = found.Delimiter;
             var firstValues = QULineInfo.SplitLine(file.FirstLine, file.Delimiter, false);
-            file.Quoted = sample.Any(l => QULineInfo.SplitLine(l, file.Delimiter, false).Any(v => v.Length > 1 && v.StartsWith("\"") && v.EndsWith("\"")));
+            // Quoted when a value is wrapped in quotes from one delimiter (or line end) to the next;
+            // it may hold the delimiter, and "" stands for one quote.
+            file.Quoted = sample.Any(l => Regex.IsMatch(l, string.Format("(^|{0})\"([^\"]|\"\")*\"({0}|$)", Regex.Escape(file.Delimiter.ToString()))));
             file.DelimFieldCount = QULineInfo.SplitLine(file.FirstLine, file.Delimiter, file.Quoted).Count;
 
             // A header holds names only, while the next line holds a number or a value that is not a name.

@@ -70,9 +70,9 @@ namespace BriveNia.QU.File_Query
             //files that have the same name as a sub-folder
             foreach (string cat in categories)
             {
-                // Any directory whose full path holds a dot is skipped, including every category
-                // when the executable or the per-user folder path itself contains a dot.
-                if (cat.IndexOf('.') != -1)
+                // A category folder whose own name holds a dot is skipped; dots in the folders
+                // above it (the executable's or the per-user folder) do not count.
+                if (System.IO.Path.GetFileName(cat).IndexOf('.') != -1)
                     continue;
 
                 HelpItem item = new HelpItem();

@@ -117,7 +117,8 @@ namespace BriveNia.QU.File_Query
             else
             {
                 string[] run = (string[])e.Result;
-                if (run[0] != null) { results = run[0]; }
+                // a failed query shows its error, then what it wrote to the results before it stopped
+                if (run[0] != null) { results = run[0] + (File.Exists(QueryProcessor.ResultsFileName) ? File.ReadAllText(QueryProcessor.ResultsFileName, CustomEncoders.InputEncoding) : ""); }
                 else if (tsmiWriteToFile.Checked) { results = "The results were written to " + new Uri(Path.GetFullPath(dlgSaveFile.FileName)).AbsoluteUri; }
                 else { results = File.ReadAllText(QueryProcessor.ResultsFileName, CustomEncoders.InputEncoding); }
 

@@ -642,6 +642,7 @@ namespace BriveNia.QU.File_Query
                         sb.Append(curLine + Environment.NewLine);
                     }
                 }
+                sr.Close();
 
                 // The trailing newline is cut, so the pasted text ends where the cursor should be.
                 txtQuery.SelectedText = sb.ToString().Substring(0, (sb.Length - Environment.NewLine.Length));
