@@ -72,6 +72,8 @@ namespace FileQuery.Tests
 
             var typed = new FreqOptions { AnalyzeDataType = true, ShowExtraInfo = true };
             Assert.Contains("  Data Type: TINYINT", file.FreqReport(typed, 1));
+            // The precision leaves room for the longest integer part beside the scale.
+            Assert.Contains("  Data Type: NUMERIC(6, 2)", reader("v\n1234\n1.5\n", true).FreqReport(typed, 0));
         }
 
         [Fact]
@@ -115,6 +117,9 @@ namespace FileQuery.Tests
             Assert.DoesNotContain(file.ValidationReport(options), l => l.StartsWith("Invalid Line Count"));
             options.LineCount = 3;
             Assert.Contains("Invalid Line Count: Expected 3", file.ValidationReport(options));
+            // A file-level failure alone raises the validation error too.
+            options.ErrorOnFaiure = true;
+            Assert.Throws<FormatException>(() => file.ValidationReport(options).ToList());
         }
 
         [Fact]
@@ -133,7 +138,10 @@ namespace FileQuery.Tests
         {
             var text = "HEADER\n" + "ABCDEFGHIJKLM0042 John Smith".PadRight(42) + "1\n" + "ABCDEFGHIJKLM0007 Ann Jones".PadRight(42) + "2\n";
             var file = new QUFileReader(write(text), new QUFileFormat { FieldType = QUFieldType.Fixed }, false);
-            Assert.Throws<InvalidOperationException>(() => file.AsAmex().ToList());
+            var records = file.AsAmex().ToList();
+            Assert.Equal("HEADER", records[0].ToString());
+            Assert.Equal(new[] { "0042", "ohn Smith" }, records[1].AllFields);
+            Assert.Equal("0007", records[2][0]);
             var parser = new MultiFormatFixedLineParser(l => l.Line.Substring(42, 1), new MultiFormatTypeLayout("1", "Summary", new[] { new QUField("Age", 14, 4), new QUField("Name", 20, 9) }));
             var line = parser.GetLine(file.Skip(1).First(), file);
             Assert.Equal(new[] { "0042", "ohn Smith" }, line.AllFields);

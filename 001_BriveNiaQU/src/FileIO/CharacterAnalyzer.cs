@@ -21,6 +21,7 @@ namespace BriveNia.QU.FileIO
         internal double minFloatValue = System.Double.MaxValue;
         internal long minIntValue = System.Int64.MaxValue;
         internal int maxScale = 0;
+        internal int maxIntLength = 0;
         private bool wasAnalyzed = false;
 
         public string Characters
@@ -163,11 +164,16 @@ namespace BriveNia.QU.FileIO
                     minFloatValue = Math.Min(minFloatValue, doubleTest);
                 }
 
-                // Scale counts the dot too: "12.345" gives 6 - 2 = 4.
+                // Scale counts the dot too: "12.345" gives 6 - 2 = 4. The part before the dot, or
+                // the whole value without one, is the integer part: "12.345" gives 2.
                 int decPlace = Field.IndexOf('.');
                 if (!invalidFloat && decPlace >= 0)
                 {
                     maxScale = Math.Max(maxScale, Field.Length - decPlace);
+                }
+                if (!invalidFloat)
+                {
+                    maxIntLength = Math.Max(maxIntLength, decPlace >= 0 ? decPlace : Field.Length);
                 }
             }
         }
@@ -214,8 +220,9 @@ namespace BriveNia.QU.FileIO
                 if (!invalidFloat)
                 {
                     dataType = "NUMERIC";
-                    // Precision is the longest value in characters, including any sign or dot.
-                    return "NUMERIC(" + maxLength + ", " + maxScale + ")";
+                    // Precision is the longest integer part plus the scale, so "1234" and "1.5"
+                    // together give NUMERIC(6, 2), which holds both.
+                    return "NUMERIC(" + (maxIntLength + maxScale) + ", " + maxScale + ")";
                 }
 
                 dataType = "VARCHAR";

@@ -7,8 +7,8 @@ namespace BriveNia.QU.FileIO
     {
         /// <summary>
         /// Line 1 is always treated as the header, lines starting "DFTRL" as the trailer, and all
-        /// others are typed by the character at offset 42. A type with no matching layout, such as
-        /// Header or Trailer here, makes GetLine throw.
+        /// others are typed by the character at offset 42. The header and trailer have layouts
+        /// with no fields, so they pass through whole.
         /// </summary>
         public static IEnumerable<QULineInfo> AsAmex(this QUFileReader source)
         {
@@ -30,7 +30,9 @@ namespace BriveNia.QU.FileIO
                         new QUField("Age",14, 4),
                         new QUField("Name",20, 9)
                     });
-            var parser = new MultiFormatFixedLineParser(layoutPicker, recordA, record1);
+            var header = new MultiFormatTypeLayout("Header", "Header", new QUField[0]);
+            var trailer = new MultiFormatTypeLayout("Trailer", "Trailer", new QUField[0]);
+            var parser = new MultiFormatFixedLineParser(layoutPicker, recordA, record1, header, trailer);
 
             // The reader's fields are reset to a one-character placeholder before each line is
             // read, so the reader does not slice with the previous line's layout.

@@ -242,11 +242,14 @@ namespace BriveNia.QU.FileIO
                 }
             }
 
-            // The exception is thrown only after every report line has been yielded. Only field
-            // failures are checked here; field count, line length and line count failures do not
-            // raise it.
+            // The exception is thrown only after every report line has been yielded. Field count,
+            // line length and line count failures raise it as field failures do.
             if (this.options.ErrorOnFaiure)
             {
+                if (reportInfo.HasFailures)
+                {
+                    throw new FormatException("There was a validation error within the file.  See the report for more details");
+                }
                 foreach(var v in reportInfo.FieldValidations)
                 {
                     if (v.HasFailures)
