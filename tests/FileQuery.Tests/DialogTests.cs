@@ -207,6 +207,59 @@ namespace FileQuery.Tests
         }
 
         [Fact]
+        public void CustomTemplatesRenamedByCodeEditReloadsAfterLeavingTheGroup()
+        {
+            string template = UserTemplate("var query = 1;");
+            string renamed = Path.GetDirectoryName(template) + "\\Renamed.txt";
+            try
+            {
+                Exception error = null;
+                string code = null;
+                CloseModal(() => new CustomTemplatesDialog().EditCustomTemplates(), templates =>
+                {
+                    ComboBox categories = Ctl<ComboBox>(templates, "cmbCategory");
+                    categories.SelectedIndex = categories.FindStringExact(CategoryName(template));
+                    Ctl<TextBox>(templates, "txtTitle").Text = "Renamed";
+                    Ctl<RichTextBox>(templates, "txtCode").Text = "var query = 2;";
+                    error = Record.Exception(() =>
+                    {
+                        Call(templates, "txtCode_Leave", templates, EventArgs.Empty);
+                        Call(templates, "groupBox2_Leave", templates, EventArgs.Empty);
+                    });
+                    code = Ctl<RichTextBox>(templates, "txtCode").Text;
+                    templates.Close();
+                });
+                Assert.Null(error);
+                Assert.Equal("var query = 2;", code);
+                Assert.False(File.Exists(template));
+                Assert.StartsWith("Renamed" + Environment.NewLine + "var query = 2;", File.ReadAllText(renamed));
+            }
+            finally { RemoveUserTemplate(template); }
+        }
+
+        [Fact]
+        public void HelpCategoryOfAShippedNameWithoutItsOwnTipIsListed()
+        {
+            string template = UserTemplate("var query = 1;");
+            string shipped = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Documentation", "InLineHelp", CategoryName(template));
+            try
+            {
+                Directory.CreateDirectory(shipped);
+                File.WriteAllText(shipped + ".tip", "shipped tip");
+                HelpFunctions.GetHelpCategories(out List<HelpItem> categories);
+                var same = categories.Where(c => c.Name == CategoryName(template)).ToList();
+                Assert.Equal(2, same.Count);
+                Assert.Equal(new[] { "shipped tip" }, same.Select(c => c.ToolTip).Where(t => t != null));
+            }
+            finally
+            {
+                Directory.Delete(shipped);
+                File.Delete(shipped + ".tip");
+                RemoveUserTemplate(template);
+            }
+        }
+
+        [Fact]
         public void CustomTemplatesEditCategoriesAddsACategory()
         {
             string name = "fqtest" + Guid.NewGuid().ToString("N");

@@ -196,14 +196,20 @@ namespace FileQuery.Tests
             var options = new QUFileWriterOptions();
             bool header = true, custom = false, toFile = true, append = false;
             string outName = outPath;
+            Exception dragOver = null;
             var q = Build((QuickFunctionDialog d, out string s) => d.GetModifyLayoutQuery(out s, out _, Names, ref options, ref header, ref custom, ref toFile, ref append, ref outName), d =>
             {
                 var list = Ctl<ListView>(d, "lsbMLFields");
+                // something dragged in from outside while no field is selected
+                list.SelectedIndices.Clear();
+                dragOver = Record.Exception(() => FormTestHelper.Call(d, "lsbMLFields_DragOver", list,
+                    new DragEventArgs(new DataObject("x"), 0, 10, 10, DragDropEffects.Move, DragDropEffects.Move)));
                 list.Items[2].Selected = true;
                 Ctl<Button>(d, "btnMLRemoveField").PerformClick();
             });
             Run(q, path, outName, options);
             Assert.Equal("ID,NAME\n1,Ann\n2,Bob\n3,Ann\n4,R2D2\n", File.ReadAllText(outPath).Replace("\r", ""));
+            Assert.Null(dragOver);
         }
 
         [Fact]
@@ -240,14 +246,18 @@ namespace FileQuery.Tests
         // through the main form's menu ///////////////////////////////////////////////////////////
 
         /// <summary>
-        /// Opens the file in the main form (a new one unless given), picks the quick function from
-        /// its menu, fills the dialog, clicks Done and waits for the run; returns the form.
+        /// Opens the file in the main form (a new one unless given; no path keeps the open file and
+        /// the dialog's choices), picks the quick function from its menu, fills the dialog, clicks
+        /// Done and waits for the run; returns the form.
         /// </summary>
         static MainForm FromMenu(string path, string menuItem, Action<QuickFunctionDialog> fill, MainForm form = null)
         {
             form = form ?? FormTestHelper.NewMainForm();
-            FormTestHelper.Get<ToolStripTextBox>(form, "txtFilePath").Text = path;
-            FormTestHelper.Call(form, "txtFilePath_KeyPress", form, new KeyPressEventArgs('\r'));
+            if (path != null)
+            {
+                FormTestHelper.Get<ToolStripTextBox>(form, "txtFilePath").Text = path;
+                FormTestHelper.Call(form, "txtFilePath_KeyPress", form, new KeyPressEventArgs('\r'));
+            }
             FormTestHelper.CloseModal(() => FormTestHelper.Get<ToolStripMenuItem>(form, menuItem).PerformClick(), d =>
             {
                 fill?.Invoke((QuickFunctionDialog)d);
@@ -316,6 +326,38 @@ namespace FileQuery.Tests
         }
 
         [Fact]
+        public void QuotedWhereValuesWorkWithLikeAndWhenConfirmedAgain()
+        {
+            var path = WriteFile("ID,NAME,CITY\n1,O\"Neil,Oslo\n2,Bob,Rome\n");
+            Action<ComboBox> like = c => c.SelectedIndex = c.FindStringExact("Like");
+            using (var form = FromMenu(path, "tsmiQFFindLinesWhere", d =>
+            {
+                Ctl<ComboBox>(d, "cmbFVFFieldInx1").SelectedIndex = 2;
+                Ctl<TextBox>(d, "txtFVFParameter1").Text = "O\"Neil";
+            }))
+            {
+                Assert.Contains("1,O\"Neil,Oslo", Results(form));
+                FromMenu(null, "tsmiQFFindLinesWhere", null, form);
+                Assert.Contains("1,O\"Neil,Oslo", Results(form));
+                FromMenu(null, "tsmiQFFindLinesWhere", d => like(Ctl<ComboBox>(d, "cmbFVFComparison1")), form);
+                Assert.Contains("1,O\"Neil,Oslo", Results(form));
+
+                FromMenu(path, "tsmiQFUpdateFields", d =>
+                {
+                    Ctl<RadioButton>(d, "rdoUFUpdateWhere").Checked = true;
+                    Ctl<ComboBox>(d, "cmbUFWhereField").SelectedIndex = 2;
+                    like(Ctl<ComboBox>(d, "cmbUFWhereComparison"));
+                    Ctl<TextBox>(d, "txtUFWhereValue").Text = "O\"N";
+                    Ctl<ComboBox>(d, "cmbUFField1").SelectedIndex = 2;
+                    Ctl<TextBox>(d, "txtUFUpdateValue1").Text = "X";
+                }, form);
+                Assert.Contains("1,O\"Neil,X\n2,Bob,Rome", Results(form));
+                FromMenu(null, "tsmiQFUpdateFields", null, form);
+                Assert.Contains("1,O\"Neil,X\n2,Bob,Rome", Results(form));
+            }
+        }
+
+        [Fact]
         public void SplitFileByRecordCountMakesNoHeaderOnlyFile()
         {
             var path = WriteFile();
@@ -324,7 +366,7 @@ namespace FileQuery.Tests
                 Assert.Equal("ID,NAME,CITY\n1,Ann,Oslo\n2,Bob,Rome\n", File.ReadAllText(path.Replace(".csv", "_1.csv")));
                 Assert.Equal("ID,NAME,CITY\n3,Ann,Oslo\n4,R2D2,Rome\n", File.ReadAllText(path.Replace(".csv", "_2.csv")));
                 Assert.False(File.Exists(path.Replace(".csv", "_3.csv")));
-                Assert.DoesNotContain("_3", Results(form));
+                Assert.DoesNotContain("data_3", Results(form));
             }
         }
     }

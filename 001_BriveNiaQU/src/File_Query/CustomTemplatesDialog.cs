@@ -133,7 +133,7 @@ namespace BriveNia.QU.File_Query
             {
                 // Each help line gets a "~" prefix so the reader can tell help from code. For
                 // example, help "a" + NewLine + "b" is stored as "~a" + NewLine + "~b".
-                string help = "~" + txtTemplateHelp.Text.Replace(Environment.NewLine, Environment.NewLine + "~");
+                string help = "~" + string.Join(Environment.NewLine + "~", txtTemplateHelp.Lines);
                 // File layout: the first line is the title, then the code lines, then the
                 // "~"-prefixed help lines.
                 File.WriteAllText(templateFullFilename, txtTitle.Text + Environment.NewLine + txtCode.Text + Environment.NewLine + help);
@@ -155,7 +155,15 @@ namespace BriveNia.QU.File_Query
                 // txtTitle does not change the combo.
                 string origFilename = ((HelpItem)cmbCategory.SelectedItem).FullPath + "\\" + cmbTitles.Text + ".txt";
                 if (origFilename != templateFullFilename && File.Exists(origFilename))
+                {
                     File.Delete(origFilename);
+                    // The list still names the deleted file, so it is reloaded with the renamed
+                    // template selected, as btnEnterTitle_Click does.
+                    string newTitle = txtTitle.Text;
+                    loadTitles();
+                    cmbTitles.SelectedIndex = cmbTitles.FindStringExact(newTitle);
+                    setEnabled();
+                }
             }
         }
 

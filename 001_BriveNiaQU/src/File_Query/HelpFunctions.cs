@@ -78,10 +78,10 @@ namespace BriveNia.QU.File_Query
                 HelpItem item = new HelpItem();
                 item.FullPath = cat;
                 item.Name = System.IO.Path.GetFileName(cat);
-                if (files.Contains(item.Name + ".tip"))
+                if (files.Contains(item.Name + ".tip") && System.IO.File.Exists(cat + ".tip"))
                 {
                     // The tip is read from beside the category folder, so a shipped and a per-user
-                    // folder with the same name each read their own tip.
+                    // folder with the same name each read their own tip, if it has one.
                     item.ToolTip = System.IO.File.ReadAllText(cat + ".tip");
                 }
                 Categories.Add(item);

@@ -16,10 +16,10 @@ namespace BriveNia.QU.File_Query
         {
             try
             {
-                // The relative path resolves against the current working directory, and the PDF
-                // opens in whatever program the shell associates with it. A missing file or
-                // missing viewer ends up in the catch below.
-                Process.Start("Documentation\\File Query Quick Start Guide.pdf");
+                // The path is taken from the executable's folder, and the PDF opens in whatever
+                // program the shell associates with it. A missing file or missing viewer ends up
+                // in the catch below.
+                Process.Start(Path.GetDirectoryName(Application.ExecutablePath) + "\\Documentation\\File Query Quick Start Guide.pdf");
             }
             catch (System.Exception)
             {
@@ -31,7 +31,7 @@ namespace BriveNia.QU.File_Query
         {
             try
             {
-                Process.Start("Documentation\\File Query 2 User Manual.pdf");
+                Process.Start(Path.GetDirectoryName(Application.ExecutablePath) + "\\Documentation\\File Query 2 User Manual.pdf");
             }
             catch (System.Exception)
             {

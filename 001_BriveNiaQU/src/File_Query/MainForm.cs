@@ -416,9 +416,9 @@ namespace BriveNia.QU.File_Query
 
         private void txtResults_LinkClicked(object sender, LinkClickedEventArgs e)
         {
-            // Links starting with "http:" open in the default browser, and any other link is
-            // treated as a file path to open.
-            if (e.LinkText.StartsWith("http:"))
+            // Links starting with "http:" or "https:" open in the default browser, and any other
+            // link is treated as a file path to open.
+            if (e.LinkText.StartsWith("http:") || e.LinkText.StartsWith("https:"))
             {
                 System.Diagnostics.Process.Start(e.LinkText);
             }
@@ -645,7 +645,7 @@ namespace BriveNia.QU.File_Query
                 sr.Close();
 
                 // The trailing newline is cut, so the pasted text ends where the cursor should be.
-                txtQuery.SelectedText = sb.ToString().Substring(0, (sb.Length - Environment.NewLine.Length));
+                txtQuery.SelectedText = sb.ToString().Substring(0, Math.Max(0, sb.Length - Environment.NewLine.Length));
                 txtQuery.ProcessAllText();
             }
             else

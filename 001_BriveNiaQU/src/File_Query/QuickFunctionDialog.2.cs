@@ -305,12 +305,14 @@ foreach (StreamWriter outFile in splitFiles.Values)
           (cmbUFWhereModifier.Text.Contains("LineNumber")) ||
           (cmbUFWhereModifier.Text.Contains("DelimFieldCount"));
         string whereValue;
+        string whereInput = txtUFWhereValue.Text;
         bool containsSlashes = false;
         // Doubling a quote is only an escape inside a verbatim string, which is why "@" is
-        // prefixed further down. For example, a"b becomes "a""b", and then @"a""b".
-        if (txtUFWhereValue.Text.Contains('"'))
+        // prefixed further down. For example, a"b becomes "a""b", and then @"a""b". The text box
+        // keeps what was typed.
+        if (whereInput.Contains('"'))
         {
-          txtUFWhereValue.Text = txtUFWhereValue.Text.Replace("\"", "\"\"");
+          whereInput = whereInput.Replace("\"", "\"\"");
           containsSlashes = true;
         }
         //parse the value based on the comparison method
@@ -320,17 +322,17 @@ foreach (StreamWriter outFile in splitFiles.Values)
           // and quoted on its own.
           if (cmbUFWhereComparison.Text == "In")
           {
-            var fields = txtUFWhereValue.Text.Split(',');
+            var fields = whereInput.Split(',');
             whereValue = String.Join(", ", fields.Select(p => String.Format("\"{0}\"", p.Trim())).ToArray());
           }
           else
-            whereValue = String.Format("\"{0}\"", txtUFWhereValue.Text);
+            whereValue = String.Format("\"{0}\"", whereInput);
         }
         else
-          whereValue = txtUFWhereValue.Text;
+          whereValue = whereInput;
 
-        //check to see if we need to put a @ in front of the quotes
-        if (containsSlashes)
+        //check to see if we need to put a @ in front of the quotes (Like puts its own)
+        if (containsSlashes && cmbUFWhereComparison.Text != "Like")
           whereValue = "@" + whereValue;
 
         //get the text for the left side of the where command
@@ -820,8 +822,8 @@ using (StreamReader sr = new StreamReader(inputPath, Encoding.Default) )
       collection.Add(new CaptionedListItem("EndsWith", ".EndsWith({0})"));
       collection.Add(new CaptionedListItem("In", ".In({0})"));
       collection.Add(new CaptionedListItem("IsEmpty", ".IsEmpty(){0}"));
-      // Like wraps the value in a verbatim prefix. A value that already got "@" for embedded
-      // quotes would then carry two.
+      // Like wraps the value in a verbatim prefix, so a value with embedded quotes gets no second
+      // "@".
       collection.Add(new CaptionedListItem("Like", ".Like(@{0})"));
       collection.Add(new CaptionedListItem("StartsWith", ".StartsWith({0})"));
     }

@@ -571,6 +571,11 @@ namespace BriveNia.QU.File_Query
 
             // Retrieve the index of the item closest to the mouse pointer.
             int targetIndex = lsbPanel.InsertionMark.NearestIndex(targetPoint);
+            // With nothing selected there is nothing to move, as in the drop handler.
+            if (lsbPanel.SelectedIndices.Count == 0)
+            {
+                return;
+            }
             // Compares against the first selected item, the same reference the drop handler uses,
             // so the mark side agrees with where the drop inserts.
             int sourceIndex = lsbPanel.SelectedIndices[0];

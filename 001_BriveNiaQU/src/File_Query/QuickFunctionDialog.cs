@@ -193,14 +193,15 @@ outOptions.Header = ""LINE_COUNT"";
                 //Set Parameter 1 - note this can not be the field - must also map as a number
 
                 string _field1Parameter;
+                string _field1Value = txtFVFParameter1.Text;
                 var _variable = false;
 
-                // Quotes are doubled and the literal is later prefixed with "@" so it becomes a
-                // verbatim string in the script, where "" stands for one quote; e.g. a"b becomes
-                // @"a""b".
-                if (txtFVFParameter1.Text.Contains("\""))
+                // Quotes are doubled and the literal is later prefixed with "@" (Like adds its own)
+                // so it becomes a verbatim string in the script, where "" stands for one quote;
+                // e.g. a"b becomes @"a""b". The text box keeps what was typed.
+                if (_field1Value.Contains("\""))
                 {
-                    txtFVFParameter1.Text = txtFVFParameter1.Text.Replace("\"", "\"\"");
+                    _field1Value = _field1Value.Replace("\"", "\"\"");
                     _variable = true;
                 }
 
@@ -212,21 +213,21 @@ outOptions.Header = ""LINE_COUNT"";
                     {
                         // An "In" list is split on commas and each item is trimmed and quoted;
                         // e.g. "A, B" becomes "A", "B".
-                        var _parms = txtFVFParameter1.Text.Split(',');
+                        var _parms = _field1Value.Split(',');
 
                         _field1Parameter = string.Join(", ", _parms.Select(p => string.Format("\"{0}\"", p.Trim())).ToArray());
                     }
                     else
                     {
-                        _field1Parameter = string.Format("\"{0}\"", txtFVFParameter1.Text);
+                        _field1Parameter = string.Format("\"{0}\"", _field1Value);
                     }
                 }
                 else
                 {
-                    _field1Parameter = txtFVFParameter1.Text;
+                    _field1Parameter = _field1Value;
                 }
 
-                if (_variable)
+                if (_variable && cmbFVFComparison1.Text != "Like")
                 {
                     _field1Parameter = "@" + _field1Parameter;
                 }
@@ -235,11 +236,12 @@ outOptions.Header = ""LINE_COUNT"";
                 //Set Parameter 2 - note this can not be the field - must also map as a number
 
                 string _field2Parameter;
+                string _field2Value = txtFVFParameter2.Text;
                 _variable = false;
 
-                if (txtFVFParameter2.Text.Contains("\""))
+                if (_field2Value.Contains("\""))
                 {
-                    txtFVFParameter2.Text = txtFVFParameter2.Text.Replace("\"", "\"\"");
+                    _field2Value = _field2Value.Replace("\"", "\"\"");
                     _variable = true;
                 }
 
@@ -247,22 +249,22 @@ outOptions.Header = ""LINE_COUNT"";
                 {
                     if (cmbFVFComparison2.Text == "In")
                     {
-                        var _parms = txtFVFParameter2.Text.Split(',');
+                        var _parms = _field2Value.Split(',');
 
                         _field2Parameter = string.Join(", ", _parms.Select(p => string.Format("\"{0}\"", p.Trim())).ToArray());
                     }
                     else
                     {
-                        _field2Parameter = string.Format("\"{0}\"", txtFVFParameter2.Text);
+                        _field2Parameter = string.Format("\"{0}\"", _field2Value);
                     }
                 }
                 else
                 {
-                    _field2Parameter = txtFVFParameter2.Text;
+                    _field2Parameter = _field2Value;
 
                 }
 
-                if (_variable)
+                if (_variable && cmbFVFComparison2.Text != "Like")
                 {
                     _field2Parameter = "@" + _field2Parameter;
                 }
@@ -271,11 +273,12 @@ outOptions.Header = ""LINE_COUNT"";
                 //Set Parameter 3 - note this can not be the field - must also map as a number
 
                 string _field3Parameter;
+                string _field3Value = txtFVFParameter3.Text;
                 _variable = false;
 
-                if (txtFVFParameter3.Text.Contains("\""))
+                if (_field3Value.Contains("\""))
                 {
-                    txtFVFParameter3.Text = txtFVFParameter3.Text.Replace("\"", "\"\"");
+                    _field3Value = _field3Value.Replace("\"", "\"\"");
                     _variable = true;
                 }
 
@@ -283,21 +286,21 @@ outOptions.Header = ""LINE_COUNT"";
                 {
                     if (cmbFVFComparison3.Text == "In")
                     {
-                        var _parms = txtFVFParameter3.Text.Split(',');
+                        var _parms = _field3Value.Split(',');
 
                         _field3Parameter = string.Join(", ", _parms.Select(p => string.Format("\"{0}\"", p.Trim())).ToArray());
                     }
                     else
                     {
-                        _field3Parameter = string.Format("\"{0}\"", txtFVFParameter3.Text);
+                        _field3Parameter = string.Format("\"{0}\"", _field3Value);
                     }
                 }
                 else
                 {
-                    _field3Parameter = txtFVFParameter3.Text;
+                    _field3Parameter = _field3Value;
                 }
 
-                if (_variable)
+                if (_variable && cmbFVFComparison3.Text != "Like")
                 {
                     _field3Parameter = "@" + _field3Parameter;
                 }

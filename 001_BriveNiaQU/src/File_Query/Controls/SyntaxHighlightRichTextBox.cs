@@ -24,8 +24,8 @@ namespace BriveNia.QU.File_Query.Controls
         private const int WM_SETREDRAW = 0xB;      // Stop/start screen updates
         private const int EM_GETSCROLLPOS = WM_USER + 0xDD;
         private const int EM_SETSCROLLPOS = WM_USER + 0xDE;
-        private const int EM_GETEVENTMASK = WM_USER + 59;      // Cease event notification
-        private const int EM_SETEVENTMASK = WM_USER + 69;      // Resume event notification
+        private const int EM_GETEVENTMASK = WM_USER + 59;      // Read event notification mask
+        private const int EM_SETEVENTMASK = WM_USER + 69;      // Cease (mask 0) or resume event notification
 
         /// <summary>
         /// Scroll position in pixels, read and written through EM_GETSCROLLPOS and EM_SETSCROLLPOS.
@@ -62,9 +62,8 @@ namespace BriveNia.QU.File_Query.Controls
                 {
                     if (pos.Y > p.Y)
                     {
-                        // The -1 and +1 keep the step nonzero when the gap is 1, where /2 alone
-                        // gives 0.
-                        target.Y -= (pos.Y - p.Y) / 2 - 1; // Semi-binary search with rounding correction
+                        // The +1 keeps the step nonzero when the gap is 1, where /2 alone gives 0.
+                        target.Y -= (pos.Y - p.Y) / 2 + 1; // Semi-binary search with rounding correction
                     }
                     else if (pos.Y < p.Y)
                     {
@@ -248,7 +247,8 @@ namespace BriveNia.QU.File_Query.Controls
             try
             {
                 //Suspend layout and events 
-                this.eventMask = SendMessage(this.Handle, EM_GETEVENTMASK, 0, System.IntPtr.Zero);
+                // Setting a zero mask returns the old one, which the finally block puts back.
+                this.eventMask = SendMessage(this.Handle, EM_SETEVENTMASK, 0, System.IntPtr.Zero);
                 // Redraw is turned off so the selection jumps do not flicker. The finally block
                 // turns it back on even if colouring throws.
                 SendMessage(this.Handle, WM_SETREDRAW, 0, System.IntPtr.Zero);
