@@ -110,7 +110,7 @@ namespace BriveNia.QU.File_Query
             txtFRTrackLimit = new TextBox();
             label21 = new Label();
             rdoFRFields = new RadioButton();
-            rdoFRAllFIelds = new RadioButton();
+            rdoFRAllFields = new RadioButton();
             txtFRFields = new TextBox();
             label17 = new Label();
             panel3 = new Panel();
@@ -1233,7 +1233,7 @@ namespace BriveNia.QU.File_Query
             gbFreqReport.Controls.Add(txtFRTrackLimit);
             gbFreqReport.Controls.Add(label21);
             gbFreqReport.Controls.Add(rdoFRFields);
-            gbFreqReport.Controls.Add(rdoFRAllFIelds);
+            gbFreqReport.Controls.Add(rdoFRAllFields);
             gbFreqReport.Controls.Add(txtFRFields);
             gbFreqReport.Controls.Add(label17);
             gbFreqReport.Controls.Add(panel3);
@@ -1386,17 +1386,17 @@ namespace BriveNia.QU.File_Query
             rdoFRFields.UseVisualStyleBackColor = true;
             rdoFRFields.CheckedChanged += rdoFRFields_CheckedChanged;
             // 
-            // rdoFRAllFIelds
+            // rdoFRAllFields
             // 
-            rdoFRAllFIelds.AutoSize = true;
+            rdoFRAllFields.AutoSize = true;
             // Neither "all fields" nor "fields" is checked initially, so code reading this pair
             // must handle both being false.
-            rdoFRAllFIelds.Location = new System.Drawing.Point(107, 20);
-            rdoFRAllFIelds.Name = "rdoFRAllFIelds";
-            rdoFRAllFIelds.Size = new System.Drawing.Size(62, 17);
-            rdoFRAllFIelds.TabIndex = 0;
-            rdoFRAllFIelds.Text = "all fields";
-            rdoFRAllFIelds.UseVisualStyleBackColor = true;
+            rdoFRAllFields.Location = new System.Drawing.Point(107, 20);
+            rdoFRAllFields.Name = "rdoFRAllFields";
+            rdoFRAllFields.Size = new System.Drawing.Size(62, 17);
+            rdoFRAllFields.TabIndex = 0;
+            rdoFRAllFields.Text = "all fields";
+            rdoFRAllFields.UseVisualStyleBackColor = true;
             // 
             // txtFRFields
             // 
@@ -1451,7 +1451,7 @@ namespace BriveNia.QU.File_Query
             rdoFRStandardFormat.UseVisualStyleBackColor = true;
             // Standard format has the handler. Delimited format has none and relies on this one
             // firing when Standard is unchecked.
-            rdoFRStandardFormat.CheckedChanged += rdoFRStandardFormat_CheckedChanged_1;
+            rdoFRStandardFormat.CheckedChanged += rdoFRStandardFormat_CheckedChanged;
             // 
             // tabPage5
             // 

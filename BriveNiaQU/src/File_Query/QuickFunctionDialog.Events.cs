@@ -677,7 +677,7 @@ namespace BriveNia.QU.File_Query
         /// <summary>
         /// Enables field selection group box if standard form selected.
         /// </summary>
-        private void rdoFRStandardFormat_CheckedChanged_1(object sender, EventArgs e)
+        private void rdoFRStandardFormat_CheckedChanged(object sender, EventArgs e)
         {
             this.gbFRStandardOptions.Enabled = this.rdoFRStandardFormat.Checked;
         }
@@ -852,21 +852,21 @@ namespace BriveNia.QU.File_Query
         private void updateMLDefaultHeader()
         {
             List<string> headerFields = new List<string>();
-            string strFirstField;
+            string strFieldName;
             foreach (ListViewItem item in lsbMLFields.Items)
             {
                 // Every item must read "prefix: name". The name starts two characters after the
                 // first colon, so "3: NAME=0" becomes "NAME=0". A colon inside the field name is
                 // kept, because only the first colon is used.
-                strFirstField = item.Text.ToString().Substring(item.Text.ToString().IndexOf(':') + 2);
-                if (strFirstField.Contains('='))
+                strFieldName = item.Text.Substring(item.Text.IndexOf(':') + 2);
+                if (strFieldName.Contains('='))
                 {
                     // Strips the default value of an added field, so "EMPLOYEE_COUNT=0" shows in
                     // the header as "EMPLOYEE_COUNT".
-                    strFirstField = strFirstField.Remove(strFirstField.IndexOf('='));
+                    strFieldName = strFieldName.Remove(strFieldName.IndexOf('='));
                 }
 
-                headerFields.Add(strFirstField);
+                headerFields.Add(strFieldName);
             }
 
             // Every 'T' in the delimiter text becomes a tab. For example, "T" joins the names with
@@ -899,9 +899,9 @@ namespace BriveNia.QU.File_Query
             {
                 // Sorts by name but keeps each name's original position as its number. For
                 // example, names B, A are listed as "1: A", "0: B".
-                foreach (var titleText in this.fieldNames.Select((value, index) => new { index, FieldName = value }).OrderBy(f => f.FieldName))
+                foreach (var field in this.fieldNames.Select((value, index) => new { index, FieldName = value }).OrderBy(f => f.FieldName))
                 {
-                    this.lsbFieldNames.Items.Add(titleText.index.ToString() + ": " + titleText.FieldName);
+                    this.lsbFieldNames.Items.Add(field.index.ToString() + ": " + field.FieldName);
                 }
             }
         }

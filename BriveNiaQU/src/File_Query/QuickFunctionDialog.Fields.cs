@@ -106,7 +106,7 @@ namespace BriveNia.QU.File_Query
         private TextBox txtFRTrackLimit;
         private Label label21;
         private RadioButton rdoFRFields;
-        private RadioButton rdoFRAllFIelds;
+        private RadioButton rdoFRAllFields;
         private TextBox txtFRFields;
         private Label label17;
         private Panel panel3;

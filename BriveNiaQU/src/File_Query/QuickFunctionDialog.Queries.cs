@@ -23,8 +23,8 @@ namespace BriveNia.QU.File_Query
         Text = "Split File";
         Controls.Add(gbSplitFile);
         Controls.Add(gbSplitFileInfo);
-        gbSplitFile.Left = 12;
-        gbSplitFile.Top = 12;
+        gbSplitFile.Left = MARGIN;
+        gbSplitFile.Top = MARGIN;
         gbSplitFileInfo.Left = gbSplitFile.Left;
         gbSplitFileInfo.Top = gbSplitFile.Top + gbSplitFile.Height + MARGIN;
         Width = gbSplitFile.Width + 32;
@@ -291,12 +291,12 @@ foreach (StreamWriter outFile in splitFiles.Values)
         OutFileName = txtUFFileName.Text;
 
         //build up the where command line
-        string completeWhere = "";
+        string whereReverse = "";
         if (chkUFWhereReverse.Checked)
-          completeWhere = "!";
+          whereReverse = "!";
         // These modifiers give a number or a date, so the compare value is left unquoted and is
         // read as an expression. Every other modifier compares strings and gets quotes.
-        bool needsQuotes =
+        bool mapsOnNumber =
           (cmbUFWhereModifier.Text.Contains("Length")) ||
           (cmbUFWhereModifier.Text.Contains("IndexOf")) ||
           (cmbUFWhereModifier.Text.Contains("ToInt")) ||
@@ -306,17 +306,17 @@ foreach (StreamWriter outFile in splitFiles.Values)
           (cmbUFWhereModifier.Text.Contains("DelimFieldCount"));
         string whereValue;
         string whereInput = txtUFWhereValue.Text;
-        bool containsSlashes = false;
+        bool containsQuotes = false;
         // Doubling a quote is only an escape inside a verbatim string, which is why "@" is
         // prefixed further down. For example, a"b becomes "a""b", and then @"a""b". The text box
         // keeps what was typed.
         if (whereInput.Contains('"'))
         {
           whereInput = whereInput.Replace("\"", "\"\"");
-          containsSlashes = true;
+          containsQuotes = true;
         }
         //parse the value based on the comparison method
-        if ((!needsQuotes) && (!cmbUFWhereComparison.Text.Contains("IsEmpty")))
+        if ((!mapsOnNumber) && (!cmbUFWhereComparison.Text.Contains("IsEmpty")))
         {
           // "In" takes a comma list. For example, A, B becomes "A", "B", with each item trimmed
           // and quoted on its own.
@@ -332,7 +332,7 @@ foreach (StreamWriter outFile in splitFiles.Values)
           whereValue = whereInput;
 
         //check to see if we need to put a @ in front of the quotes (Like puts its own)
-        if (containsSlashes && cmbUFWhereComparison.Text != "Like")
+        if (containsQuotes && cmbUFWhereComparison.Text != "Like")
           whereValue = "@" + whereValue;
 
         //get the text for the left side of the where command
@@ -350,13 +350,12 @@ foreach (StreamWriter outFile in splitFiles.Values)
           whereField = string.Format("[{0}]", cmbUFWhereField.SelectedIndex - 1);
 
         //assemble the where clause
-        string compareExpr = "";
         // The comparison item's value is a format template with {0} standing for the compare
         // value. For example, " == {0}" becomes " == \"X\"".
-        compareExpr = string.Format(((CaptionedListItem)cmbUFWhereComparison.SelectedItem).Value, whereValue);
+        string compareExpr = string.Format(((CaptionedListItem)cmbUFWhereComparison.SelectedItem).Value, whereValue);
         // Example result: !line[2].ToUpper() == "X". This happens when Reverse is checked, field
         // index 2 is chosen, the ToUpper modifier is used and the comparison is ==.
-        string whereText = string.Format("{0}line{1}{2}{3}", completeWhere, whereField, cmbUFWhereModifier.Text, compareExpr);
+        string whereText = string.Format("{0}line{1}{2}{3}", whereReverse, whereField, cmbUFWhereModifier.Text, compareExpr);
         //assemble the field update command(s)
         string updateText = "";
         //assemble the first update command
@@ -446,8 +445,8 @@ foreach (StreamWriter outFile in splitFiles.Values)
         txtTakeCount.Visible = true;
         Controls.Add(gbValidateFieldCount);
         Controls.Add(gbValidateFieldCountInfo);
-        gbValidateFieldCount.Left = 12;
-        gbValidateFieldCount.Top = 12;
+        gbValidateFieldCount.Left = MARGIN;
+        gbValidateFieldCount.Top = MARGIN;
         gbValidateFieldCountInfo.Left = gbValidateFieldCount.Left;
         gbValidateFieldCountInfo.Top = gbValidateFieldCount.Top + gbValidateFieldCount.Height + MARGIN;
         Width = gbValidateFieldCount.Width + 32;
@@ -509,8 +508,8 @@ foreach (StreamWriter outFile in splitFiles.Values)
         txtTakeCount.Visible = true;
         Controls.Add(gbValidateLineLength);
         Controls.Add(gbValidateLineLengthInfo);
-        gbValidateLineLength.Left = 12;
-        gbValidateLineLength.Top = 12;
+        gbValidateLineLength.Left = MARGIN;
+        gbValidateLineLength.Top = MARGIN;
         gbValidateLineLengthInfo.Left = gbValidateLineLength.Left;
         gbValidateLineLengthInfo.Top = gbValidateLineLength.Top + gbValidateLineLength.Height + MARGIN;
         Width = gbValidateLineLength.Width + 32;
@@ -658,8 +657,8 @@ using (StreamReader sr = new StreamReader(inputPath, Encoding.Default) )
         Text = "View Section";
         Controls.Add(gbViewSection);
         Controls.Add(gbViewSectionInfo);
-        gbViewSection.Left = 12;
-        gbViewSection.Top = 12;
+        gbViewSection.Left = MARGIN;
+        gbViewSection.Top = MARGIN;
         gbViewSectionInfo.Left = gbViewSection.Left;
         gbViewSectionInfo.Top = gbViewSection.Top + gbViewSection.Height + MARGIN;
         Width = gbViewSection.Width + 32;
@@ -811,7 +810,7 @@ using (StreamReader sr = new StreamReader(inputPath, Encoding.Default) )
     private void addFieldComparisons(ComboBox.ObjectCollection collection)
     {
       // {0} receives the already quoted or unquoted compare value. IsEmpty places it after the
-      // call, and its value is left bare because needsQuotes excludes IsEmpty.
+      // call, and its value is left bare because an IsEmpty value is never quoted.
       collection.Add(new CaptionedListItem("==", " == {0}"));
       collection.Add(new CaptionedListItem("!= (Not Equal)", " != {0}"));
       collection.Add(new CaptionedListItem("<", " < {0}"));

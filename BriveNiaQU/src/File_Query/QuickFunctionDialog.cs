@@ -194,7 +194,7 @@ outOptions.Header = ""LINE_COUNT"";
 
                 string _field1Parameter;
                 string _field1Value = txtFVFParameter1.Text;
-                var _variable = false;
+                var _containsQuotes = false;
 
                 // Quotes are doubled and the literal is later prefixed with "@" (Like adds its own)
                 // so it becomes a verbatim string in the script, where "" stands for one quote;
@@ -202,7 +202,7 @@ outOptions.Header = ""LINE_COUNT"";
                 if (_field1Value.Contains("\""))
                 {
                     _field1Value = _field1Value.Replace("\"", "\"\"");
-                    _variable = true;
+                    _containsQuotes = true;
                 }
 
                 // IsEmpty takes no real argument and numeric functions need a bare number, so only
@@ -227,7 +227,7 @@ outOptions.Header = ""LINE_COUNT"";
                     _field1Parameter = _field1Value;
                 }
 
-                if (_variable && cmbFVFComparison1.Text != "Like")
+                if (_containsQuotes && cmbFVFComparison1.Text != "Like")
                 {
                     _field1Parameter = "@" + _field1Parameter;
                 }
@@ -237,12 +237,12 @@ outOptions.Header = ""LINE_COUNT"";
 
                 string _field2Parameter;
                 string _field2Value = txtFVFParameter2.Text;
-                _variable = false;
+                _containsQuotes = false;
 
                 if (_field2Value.Contains("\""))
                 {
                     _field2Value = _field2Value.Replace("\"", "\"\"");
-                    _variable = true;
+                    _containsQuotes = true;
                 }
 
                 if ((!_function2MapsOnNumber) && (!cmbFVFComparison2.Text.Contains("IsEmpty")))
@@ -264,7 +264,7 @@ outOptions.Header = ""LINE_COUNT"";
 
                 }
 
-                if (_variable && cmbFVFComparison2.Text != "Like")
+                if (_containsQuotes && cmbFVFComparison2.Text != "Like")
                 {
                     _field2Parameter = "@" + _field2Parameter;
                 }
@@ -274,12 +274,12 @@ outOptions.Header = ""LINE_COUNT"";
 
                 string _field3Parameter;
                 string _field3Value = txtFVFParameter3.Text;
-                _variable = false;
+                _containsQuotes = false;
 
                 if (_field3Value.Contains("\""))
                 {
                     _field3Value = _field3Value.Replace("\"", "\"\"");
-                    _variable = true;
+                    _containsQuotes = true;
                 }
 
                 if ((!_function3MapsOnNumber) && (!cmbFVFComparison3.Text.Contains("IsEmpty")))
@@ -300,7 +300,7 @@ outOptions.Header = ""LINE_COUNT"";
                     _field3Parameter = _field3Value;
                 }
 
-                if (_variable && cmbFVFComparison3.Text != "Like")
+                if (_containsQuotes && cmbFVFComparison3.Text != "Like")
                 {
                     _field3Parameter = "@" + _field3Parameter;
                 }
@@ -647,7 +647,7 @@ outOptions.Header = ""LINE_COUNT"";
                 //=================================
                 //FREQUENCY REPORT DETAILS
 
-                rdoFRAllFIelds.Checked = true;
+                rdoFRAllFields.Checked = true;
                 rdoFRAllValues.Checked = true;
                 // 10 is used only when the user switches from all values to a limited count.
                 txtFRDisplayCount.Text = "10";
@@ -655,7 +655,7 @@ outOptions.Header = ""LINE_COUNT"";
                 rdoFRStandardFormat.Checked = true;
                 chkFRDisplayAggregate.Checked = true;
 
-                rdoFRAllFIelds.Select();
+                rdoFRAllFields.Select();
                 // Position 1 means "by count, descending" in the sort switch below.
                 cmbFRSortBy.SelectedIndex = 1;
             }//if
@@ -673,9 +673,9 @@ outOptions.Header = ""LINE_COUNT"";
                 string _limit = chkLimitInput.Checked ? string.Format(".Take({0})", txtTakeCount.Text) : "";
                 // The field list is passed as extra arguments to FreqReport; with all fields
                 // selected, no list is passed.
-                string _fields = rdoFRAllFIelds.Checked ? "" : string.Format(", {0}", txtFRFields.Text);
+                string _fields = rdoFRAllFields.Checked ? "" : string.Format(", {0}", txtFRFields.Text);
                 // -1 tells the report to display every tracked value.
-                string _showALL = rdoFRAllValues.Checked ? "-1" : txtFRDisplayCount.Text;
+                string _displayCount = rdoFRAllValues.Checked ? "-1" : txtFRDisplayCount.Text;
 
                 // The tracking limit has no default, so it must be entered before a query is
                 // built.
@@ -723,7 +723,7 @@ outOptions.Header = ""LINE_COUNT"";
                 {
                     _query.AppendLine("var Options = new FreqOptions() {");
                     _query.AppendLine(string.Format("  SortByValue = {0}, SortAscending = {1},", _sortByValue, _sortAscending));
-                    _query.AppendLine(string.Format("  DisplayCount = {0}, MaxValueCount = {1},", _showALL, txtFRTrackLimit.Text));
+                    _query.AppendLine(string.Format("  DisplayCount = {0}, MaxValueCount = {1},", _displayCount, txtFRTrackLimit.Text));
                     _query.AppendLine(string.Format("  ShowExtraInfo = {0}", chkFRDisplayAggregate.Checked.ToString().ToLower()));
                     _query.AppendLine("};");
                 }
@@ -862,20 +862,20 @@ outOptions.Header = ""LINE_COUNT"";
                 if ((mlHasReorderedFields) || (mlHasAddedFields))
                 {
                     string _fieldinx;
-                    string _fieldname;
+                    string _defaultValue;
                     string _fields = "";
                     foreach (ListViewItem item in lsbMLFields.Items)
                     {
                         // The text before the colon is the source field index; "_" marks an added
                         // field whose constant value follows "=".
                         _fieldinx = item.Text.Substring(0, item.Text.IndexOf(':'));
-                        _fieldname = item.Text.Contains('=') ? item.Text.Substring(item.Text.IndexOf('=') + 1) : "";
+                        _defaultValue = item.Text.Contains('=') ? item.Text.Substring(item.Text.IndexOf('=') + 1) : "";
 
                         if (_fieldinx == "_")
                         {
                             // An added field is written as a quoted constant; e.g. "_: X=abc"
                             // becomes "abc".
-                            _fields += string.Format(", \"{0}\"", _fieldname);
+                            _fields += string.Format(", \"{0}\"", _defaultValue);
                         }
                         else
                         {
