@@ -79,11 +79,10 @@ namespace BriveNia.QU.FileIO
             byte b;
             char ch, outChar;
 
-            string strVal = Field;
-            int length = strVal.Length;
+            int length = Field.Length;
             for (int i = 0; i < length; i++)
             {
-                ch = strVal[i];
+                ch = Field[i];
                 // The cast keeps only the low byte, so some non-ASCII characters can be classed as
                 // L, D or W.
                 b = (byte)ch;

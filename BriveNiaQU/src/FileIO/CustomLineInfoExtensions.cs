@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace BriveNia.QU.FileIO
 {
-    public static class CustomLLineInfoExtensions
+    public static class CustomLineInfoExtensions
     {
         /// <summary>
         /// Line 1 is always treated as the header, lines starting "DFTRL" as the trailer, and all
@@ -16,23 +16,23 @@ namespace BriveNia.QU.FileIO
             {
                 if (line.LineNumber == 1)
                     return "Header";
-                if (line.Line.Substring(0, 5).ToString() == "DFTRL")
+                if (line.Line.Substring(0, 5) == "DFTRL")
                     return "Trailer";
-                return line.Line.Substring(42, 1).ToString();
+                return line.Line.Substring(42, 1);
             });
-            var recordA = new MultiFormatTypeLayout("1", "Summary", new QUField[]
+            var record1 = new MultiFormatTypeLayout("1", "Summary", new QUField[]
                     {
                         new QUField("Age",14, 4),
                         new QUField("Name",20, 9)
                     });
-            var record1 = new MultiFormatTypeLayout("2", "Summary of Charge", new QUField[]
+            var record2 = new MultiFormatTypeLayout("2", "Summary of Charge", new QUField[]
                     {
                         new QUField("Age",14, 4),
                         new QUField("Name",20, 9)
                     });
             var header = new MultiFormatTypeLayout("Header", "Header", new QUField[0]);
             var trailer = new MultiFormatTypeLayout("Trailer", "Trailer", new QUField[0]);
-            var parser = new MultiFormatFixedLineParser(layoutPicker, recordA, record1, header, trailer);
+            var parser = new MultiFormatFixedLineParser(layoutPicker, record1, record2, header, trailer);
 
             // The reader's fields are reset to a one-character placeholder before each line is
             // read, so the reader does not slice with the previous line's layout.

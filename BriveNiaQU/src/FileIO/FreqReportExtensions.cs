@@ -132,7 +132,7 @@ namespace BriveNia.QU.FileIO
             // division.
             foreach (var i in freqs)
             {
-                var percent = (float)i.Value / (float)lineCount * 100;
+                var percent = (float)i.Value / lineCount * 100;
 
                 yield return new FreqResult(i.Key, i.Value, percent);
             }
@@ -143,50 +143,50 @@ namespace BriveNia.QU.FileIO
         /// </summary>
         public static IOrderedEnumerable<string> QUOrderBy(this IEnumerable<QUString> source)
         {
-            var listOfListStrings = new List<string>();
+            var values = new List<string>();
 
             foreach (var i in source)
             {
-                listOfListStrings.Add(i.ToString());
+                values.Add(i.ToString());
             }
 
-            return listOfListStrings.OrderBy(i => i);
+            return values.OrderBy(i => i);
         }
 
         public static IOrderedEnumerable<string> QUOrderByDescending(this IEnumerable<QUString> source)
         {
-            var listOfListStrings = new List<string>();
+            var values = new List<string>();
 
             foreach (var i in source)
             {
-                listOfListStrings.Add(i.ToString());
+                values.Add(i.ToString());
             }
 
-            return listOfListStrings.OrderByDescending(i => i);
+            return values.OrderByDescending(i => i);
         }
 
         public static IOrderedEnumerable<string> QUOrderBy<K>(this IEnumerable<QUString> source, Func<string, K> keySelector)
         {
-            var listOfListStrings = new List<string>();
+            var values = new List<string>();
 
             foreach (var i in source)
             {
-                listOfListStrings.Add(i.ToString());
+                values.Add(i.ToString());
             }
 
-            return listOfListStrings.OrderBy(keySelector);
+            return values.OrderBy(keySelector);
         }
 
         public static IOrderedEnumerable<string> QUOrderByDescending<K>(this IEnumerable<QUString> source, Func<string, K> keySelector)
         {
-            var listOfListStrings = new List<string>();
+            var values = new List<string>();
 
             foreach (var i in source)
             {
-                listOfListStrings.Add(i.ToString());
+                values.Add(i.ToString());
             }
 
-            return listOfListStrings.OrderByDescending(keySelector);
+            return values.OrderByDescending(keySelector);
         }
 
         /// <summary>
@@ -274,7 +274,7 @@ namespace BriveNia.QU.FileIO
             {
                 // lineCount is at least 1 here, since freqs holds an entry only after a line is
                 // counted.
-                float percent = (float)i.Value / (float)lineCount * 100;
+                float percent = (float)i.Value / lineCount * 100;
 
                 yield return new FreqResult(i.Key.ToString(), i.Value, percent);
             }
@@ -318,7 +318,7 @@ namespace BriveNia.QU.FileIO
                 Percentage = 100;
             }
 
-            var maxValue = (double)Percentage / (double)100;
+            var maxValue = Percentage / 100;
             var rdm = new Random();
 
             // The Random is created per enumeration, so two enumerations of the result may pick
@@ -419,7 +419,7 @@ namespace BriveNia.QU.FileIO
                 {
                     // Swallows the LF of a CR+LF pair so it is not read as an empty next line; a
                     // lone LF or character 30 ends the line on its own.
-                    if ((ushort)sr.Peek() == (char)10 && currChar == '\r')
+                    if (sr.Peek() == (char)10 && currChar == '\r')
                     {
                         sr.Read();
                     }

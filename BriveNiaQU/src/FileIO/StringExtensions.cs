@@ -75,11 +75,10 @@ namespace BriveNia.QU.FileIO
         public static string RemoveCharacters(this string Source, params char[] Characters)
         {
             var sb = new StringBuilder();
-            string strSource = Source;
             char ch;
-            for (int i = 0; i < strSource.Length; i++)
+            for (int i = 0; i < Source.Length; i++)
             {
-                ch = strSource[i];
+                ch = Source[i];
                 if (!Characters.Contains(ch))
                 {
                     sb.Append(ch);

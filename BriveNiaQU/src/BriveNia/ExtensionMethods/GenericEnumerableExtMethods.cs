@@ -14,16 +14,16 @@ namespace BriveNia.ExtensionMethods
         public static T Fold<T>(this IEnumerable<T> Source, Func<T, T, T> FoldDelegate)
         {
             if (Source.Count() == 0) { throw new ArgumentException("The source list is empty."); }
-            if (Source.Count() == 1) { return (T)Source.First(); }
+            if (Source.Count() == 1) { return Source.First(); }
 
-            T result = (T)Source.First();
+            T result = Source.First();
 
             foreach (var x in Source.Skip(1))
             {
-                result = FoldDelegate(result, (T)x);
+                result = FoldDelegate(result, x);
             }
 
-            return (T)result;
+            return result;
         }
 
         /// <summary>
@@ -33,16 +33,16 @@ namespace BriveNia.ExtensionMethods
         public static T Fold<T>(this IEnumerable<T> Source, T Seed, Func<T, T, T> FoldDelegate)
         {
             if (Source.Count() == 0) { throw new ArgumentException("The source list is empty."); }
-            if (Source.Count() == 1) { return (T)Source.First(); }
+            if (Source.Count() == 1) { return Source.First(); }
 
             T result = Seed;
 
             foreach (var x in Source)
             {
-                result = FoldDelegate(result, (T)x);
+                result = FoldDelegate(result, x);
             }
 
-            return (T)result;
+            return result;
         }
     }
 }
