@@ -37,7 +37,7 @@ namespace BriveNia.QU.File_Query
                 {
                     string[] customCats = System.IO.Directory.GetDirectories(customCategoryDir);
 
-                    categories = ((IEnumerable<string>)categories).Concat(customCats).ToArray();
+                    categories = categories.Concat(customCats).ToArray();
                 }
 
                 //Next to the category directories we also need the loose files, which hold
@@ -47,7 +47,7 @@ namespace BriveNia.QU.File_Query
                 {
                     string[] customFiles = System.IO.Directory.GetFiles(customCategoryDir);
 
-                    files = ((IEnumerable<string>)files).Concat(customFiles).ToArray();
+                    files = files.Concat(customFiles).ToArray();
                 }
 
 

@@ -208,7 +208,7 @@ namespace BriveNia.QU.File_Query
             tsmiWriteToFile.Text = "&Write To File";
             tsmiAppend.CheckOnClick = true;
             tsmiAppend.Text = "&Append";
-            tsmiAppend.CheckedChanged += new EventHandler(tsbAppend_CheckedChanged);
+            tsmiAppend.CheckedChanged += new EventHandler(tsmiAppend_CheckedChanged);
             tsmiAppend.Click += new EventHandler(tsmiAppend_Click);
             tsmiSaveResultsToFile.Text = "Sa&ve Results To File";
             tsmiSaveResultsToFile.Click += new EventHandler(tsmiSaveResultsToFile_Click);

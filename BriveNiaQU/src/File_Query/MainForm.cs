@@ -139,8 +139,8 @@ namespace BriveNia.QU.File_Query
                     // This is 3600 divided by the seconds run so far. Multiplying it by the lines
                     // read gives lines per hour. For example, 50,000 lines after 100 seconds gives
                     // 36 × 50,000 = 1,800,000 lines per hour.
-                    double inputPerSec = 3600.0 / runTime.TotalSeconds;
-                    long inputPerHour = Convert.ToInt64(curInputLine * inputPerSec);
+                    double runsPerHour = 3600.0 / runTime.TotalSeconds;
+                    long inputPerHour = Convert.ToInt64(curInputLine * runsPerHour);
 
                     // just in case we happen to go over the estmated amount early...
                     long estLinesLeft = (curFile.LineCount > 0 ? curFile.LineCount : curFile.EstLineCount) - curInputLine;
@@ -152,8 +152,6 @@ namespace BriveNia.QU.File_Query
                     // While no rate is known yet, a zero rate gives zero hours left, which also
                     // avoids dividing by zero.
                     double inputHoursLeft = (inputPerHour > 0) ? (double)estLinesLeft / (double)inputPerHour : 0;
-
-                    inputHoursLeft.ToString();
 
                     var tsTimeRemaining = TimeSpan.FromHours(inputHoursLeft);
                     tslCurInputLine.Text = String.Format("{0:#,0}", curInputLine);
@@ -180,7 +178,7 @@ namespace BriveNia.QU.File_Query
 
         // global controls //////////////////////////////////////////////////////////////////////////////////////
         #region File Properties 
-        private void tsbAppend_CheckedChanged(object sender, EventArgs e)
+        private void tsmiAppend_CheckedChanged(object sender, EventArgs e)
         {
             curFile.Append = tsmiAppend.Checked;
         }

@@ -261,8 +261,7 @@ namespace BriveNia.QU.File_Query.Controls
                 string tLine = this.Lines[lineInx];
                 //Start character inx
                 int firstIndex = this.GetFirstCharIndexFromLine(lineInx);
-                int nextLength = tLine.Length;
-                this.Select(firstIndex, nextLength);
+                this.Select(firstIndex, tLine.Length);
                 this.SelectionColor = Color.Black;
 
                 this.highlightKeyWords(lineInx);
