@@ -44,7 +44,7 @@ namespace FileQuery.Tests
 
         void SetQuery(string text) { C<RichTextBox>("txtQuery").Text = text; }
 
-        // issue 4 ///////////////////////////////////////////////////////////////////////////////////
+        // start, files, fields and help templates ////////////////////////////////////////////////
 
         [Fact]
         public void StartShowsWelcomeOnceAndFileMenuNeedsRegistration()
@@ -188,7 +188,7 @@ namespace FileQuery.Tests
             File.Delete(other);
         }
 
-        // issue 5 ///////////////////////////////////////////////////////////////////////////////////
+        // running queries ////////////////////////////////////////////////////////////////////////
 
         [Fact]
         public void RunShowsResultsAndStatus()

@@ -22,7 +22,7 @@ namespace FileQuery.Tests
             if (form != null) { form.Close(); form.Dispose(); }
         }
 
-        // issue 8 ///////////////////////////////////////////////////////////////////////////////////
+        // registration, updates and HKLMSet ///////////////////////////////////////////////////////
 
         [Fact]
         public void HKLMSetStoresValueOrRefusesWrongArgumentCount()
